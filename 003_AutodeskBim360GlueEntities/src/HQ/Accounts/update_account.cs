@@ -1,0 +1,22 @@
+using System;
+
+namespace Autodesk.Bim360.Glue.Entities.HQ.Accounts
+{
+    /// <summary>
+    /// Partial update: nullable fields left null are not given a value by this request.
+    /// </summary>
+    public class update_account
+    {
+        public Guid ea_account_id { get; set; }
+        public string display_name { get; set; }
+        public string status { get; set; }
+        public string status_reason { get; set; }
+        public string category { get; set; }
+        public string price_model { get; set; }
+        public int? max_projects { get; set; }
+        public int? max_users { get; set; }
+        public DateTime? start_date { get; set; }
+        public DateTime? end_date { get; set; }
+    
+    }
+}

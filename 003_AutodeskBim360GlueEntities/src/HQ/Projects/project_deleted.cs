@@ -1,0 +1,9 @@
+namespace Autodesk.Bim360.Glue.Entities.HQ.Projects
+{
+    /// <summary>
+    /// Same shape as project_created.
+    /// </summary>
+    public class project_deleted : project_created
+    {
+    }
+}

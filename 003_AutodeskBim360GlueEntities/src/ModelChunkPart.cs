@@ -1,0 +1,25 @@
+using System;
+
+namespace Autodesk.Bim360.Glue.Entities
+{
+	[Serializable]
+	public class ModelChunkPart 
+	{
+    /// <summary>
+    /// Fills each field with sample text for the documentation. length 1 is only a placeholder
+    /// value.
+    /// </summary>
+    public void setupDoc()
+    {
+      file_name = "The name of the chunk file";
+      length = 1;
+      created_date = "The date the chunk was created";
+      md5_checksum = "MD5 Checksum for the chunk";      
+    }
+
+		public string file_name { get; set; }
+		public long length { get; set; }
+		public string created_date { get; set; }
+		public string md5_checksum { get; set; }
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace Autodesk.Bim360.Glue.Entities
+{
+    /// <summary>
+    /// Add-user result. There is no setupDoc, so all values start as null or 0.
+    /// </summary>
+    [Serializable]
+    public class security_add_response_v1
+    {
+        public string user_id { get; set; }
+        public string login_name { get; set; }
+        public string first_name { get; set; }
+        public string last_name { get; set; }
+        public string company { get; set; }
+        public string created_date { get; set; }
+        public int num_sessions { get; set; }
+        /// <summary>
+        /// disabled is an int flag.
+        /// </summary>
+        public int disabled { get; set; }
+        public string user_type { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BIM360GlueAddinsCommon
+{
+    /// <summary>
+    /// Steps of the add-in workflow, used to pick which screen is shown.
+    /// </summary>
+    public enum State { None, Login, Hosts, SelectViews, Projects, GluingInProgress, ReviewAndConfirm, OpenModelsFromGlue, AppendModelsFromGlue, ClashReportControl, ClashesControl, RetrieveEquipmentControl }
+
+    public enum GlueAddinType { DefaultPlugin, AutoCADPlugin, FabricationPlugin, NavisworksPlugin, RevitPlugin, NavisworksManage, BIM360Navisworks }
+}
