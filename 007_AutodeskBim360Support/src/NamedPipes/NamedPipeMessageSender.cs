@@ -52,6 +52,7 @@ namespace Autodesk.Bim360.Support.NamedPipes
                     using (StreamWriter writer = new StreamWriter(events_pipe))
                     {
                         writer.Write(message);
+                        writer.Flush();
                         // This blocks until the reader has consumed the written bytes, so true
                         // means the message was read, not just buffered.
                         events_pipe.WaitForPipeDrain();

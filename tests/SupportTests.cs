@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Autodesk.Bim360.Support;
+using Autodesk.Bim360.Support.Enum;
+using Autodesk.Bim360.Support.Extensions;
+using Autodesk.Bim360.Support.Security;
+using Autodesk.Bim360.Support.Services;
+using Autodesk.Bim360.Support.Streams;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    public class SupportTests
+    {
+        private enum Kind
+        {
+            [StringValue("single_model")]
+            Single,
+            Plain
+        }
+
+        [Fact]
+        public void EnumTextIsTheStringValueElseTheName()
+        {
+            Assert.Equal("single_model", Enum<Kind>.ToString(Kind.Single));
+            Assert.Equal("Plain", Enum<Kind>.ToString(Kind.Plain));
+            Assert.Equal("7", Enum<Kind>.ToString((Kind)7));
+        }
+
+        [Fact]
+        public void UriAppendKeepsTheBasePathWithOneSlash()
+        {
+            Assert.Equal("http://h/api/v2/login.json", new Uri("http://h/api/").Append("/v2/login.json").AbsoluteUri);
+            Assert.Equal("http://h/api/v2", new Uri("http://h/api").Append("v2").AbsoluteUri);
+        }
+
+        [Fact]
+        public void SubStreamReadsOnlyItsWindow()
+        {
+            var source = new MemoryStream(Encoding.ASCII.GetBytes("0123456789"));
+            var buffer = new byte[10];
+            var window = new ReadOnlySubStream(source, 2, 3, false);
+            Assert.Equal(3, window.Read(buffer, 0, 10));
+            Assert.Equal("234", Encoding.ASCII.GetString(buffer, 0, 3));
+            Assert.Equal(0, window.Read(buffer, 0, 10));
+
+            source.Position = 8;
+            var tail = new ReadOnlySubStream(source, 5, true);
+            Assert.Equal(2, tail.Read(buffer, 0, 10));
+            Assert.Equal("89", Encoding.ASCII.GetString(buffer, 0, 2));
+            Assert.Throws<NotSupportedException>(() => tail.Write(buffer, 0, 1));
+            tail.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => source.ReadByte());
+        }
+
+        [Fact]
+        public void MultiValueDictionaryKeepsASetPerKey()
+        {
+            var map = new MultiValueDictionary<string, int>();
+            map.Add("a", 1);
+            map.Add("a", 1);
+            map.Add("a", 2);
+            map.Add("b", 3);
+            Assert.True(map.Contains("a", 2));
+            Assert.Equal(2, map["a"].Count);
+            map.Remove("a", 1);
+            map.Remove("a", 2);
+            Assert.False(map.ContainsKey("a"));
+            Assert.Equal(new[] { 3 }, map.Values.ToArray());
+        }
+
+        [Fact]
+        public void SplitWriteStreamCopiesEachWrite()
+        {
+            var main = new MemoryStream();
+            var copy = new MemoryStream();
+            var split = new SplitWriteStream(main, copy);
+            split.Write(new byte[] { 1, 2, 3 }, 0, 3);
+            Assert.Equal(main.ToArray(), copy.ToArray());
+            Assert.Throws<NotSupportedException>(() => split.Read(new byte[1], 0, 1));
+        }
+
+        [Fact]
+        public void StringHashIsUpperCaseSha1Hex()
+        {
+            Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", StringHash.GetHashString("abc"));
+        }
+
+        private class CountingService : ConsoleTaskService
+        {
+            public readonly ManualResetEventSlim Started = new ManualResetEventSlim();
+            public bool CleanedUp;
+
+            protected override Task StartTask(CancellationToken ct)
+            {
+                return Task.Run(() =>
+                {
+                    Started.Set();
+                    ct.WaitHandle.WaitOne();
+                    ct.ThrowIfCancellationRequested();
+                });
+            }
+
+            protected override void OnStartup() { }
+            protected override void OnCleanup() { CleanedUp = true; }
+            protected override void OnHandleException(Exception e) { }
+        }
+
+        [Fact]
+        public void ConsoleServiceRunsItsTaskUntilEnd()
+        {
+            var service = new CountingService();
+            service.Begin();
+            Assert.True(service.Started.Wait(TimeSpan.FromSeconds(10)));
+            service.End();
+            Assert.True(service.CleanedUp);
+        }
+    }
+}
