@@ -11,6 +11,11 @@ namespace Autodesk.ABus.Facets
     public abstract class Facet
     {
         /// <summary>
+        /// Prefix of the names of all core facets.
+        /// </summary>
+        public const string FACET_PREFIX = "acore.";
+
+        /// <summary>
         /// Field holding the resource name that this facet is about/describes. This is required.
         /// </summary>
         public const string ABOUT = "about";

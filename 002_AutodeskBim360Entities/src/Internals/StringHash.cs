@@ -20,7 +20,7 @@ namespace Autodesk.Bim360.Entities.Internals
         /// Upper-case hex with two digits per byte, so a 20-byte SHA-1 digest gives a 40-character
         /// string.
         /// </summary>
-        public static string GetHashString(string inputString)
+        public static string GetHashString(this string inputString)
         {
             StringBuilder sb = new StringBuilder();
             foreach (byte b in GetHash(inputString))

@@ -1,6 +1,7 @@
 using Autodesk.ABus.Facets;
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 
 namespace Autodesk.ABus.Facets.Core.Link
 {

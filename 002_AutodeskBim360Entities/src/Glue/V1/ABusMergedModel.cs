@@ -64,7 +64,7 @@ namespace Autodesk.Bim360.Entities.Glue.V1
 		/// </summary>
 		/// <param name="mediaConverter">The media converter.</param>
 		/// <returns>The converted message, filled.</returns>
-		public AggregateModelDefinition ToViewerV1(Func<Tuple<Guid, Guid, ModelDesignGraph>, string> mediaConverter)
+		public AggregateModelDefinition ToViewerV1(Func<Tuple<Guid, Guid, ABus.V1.ModelDesignGraph>, string> mediaConverter)
 		{
 			// mediaConverter is called once per model, in list order, and the output Models keep
 			// that order. ModelId.Value and VersionId.Value throw InvalidOperationException if

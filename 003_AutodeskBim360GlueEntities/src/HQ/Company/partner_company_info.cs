@@ -1,0 +1,9 @@
+namespace Autodesk.Bim360.Glue.Entities.HQ.Company
+{
+    /// <summary>
+    /// Fields shared by the partner company requests and listings.
+    /// </summary>
+    public class partner_company_info
+    {
+    }
+}
