@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Autodesk.Bim360.Http;
 using Autodesk.Bim360.Glue.Entities;
-using Autodesk.Bim360.Glue.Entities.Extensions;
 using Autodesk.Bim360.Glue.Rest.Client.Implementation;
 using Autodesk.Bim360.Glue.Rest.Client.Properties;
 using Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation;

@@ -41,7 +41,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
         public static async Task<IList<project_info>> v3_projects(this IGlueClient glueClient, RequestHints requestHints)
         {
             IClientResponse<IList<project_info>> response =
-                await glueClient.Get<IList<project_info>>("projects", requestHints: requestHints).ConfigureAwait(false);
+                await glueClient.Get<IList<project_info>>("projects", hints: requestHints).ConfigureAwait(false);
 
             return response.Payload;
         }
@@ -52,7 +52,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
         public static async Task<int> v3_projects_count(this IGlueClient glueClient, RequestHints requestHints)
         {
             IClientResponse response =
-                await glueClient.Head("projects", requestHints: requestHints).ConfigureAwait(false);
+                await glueClient.Head("projects", hints: requestHints).ConfigureAwait(false);
 
             // Throws if the total-count header is absent or its first value is not an int.
             int count = int.Parse(response.Headers.GetValues(EndpointConstants.HeaderKeyTotalCount).First());

@@ -11,7 +11,6 @@ using Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2;
 using Autodesk.Bim360.Glue.Rest.Client.Framework;
 using Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation;
 using Autodesk.Bim360.Glue.Rest.Client.Hints;
-using Autodesk.Bim360.Glue.Rest.Client.Utils;
 using Autodesk.Bim360.Support.Enum;
 using Newtonsoft.Json;
 
@@ -221,13 +220,13 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
         public static Task<Guid> v3_legacy_update_single_model(this IGlueClient glueClient,
                                                                Guid projectId,
                                                                legacy_update_single_model singleModel,
-                                                               ChunkInfo chunkInfo = null,
-                                                               Stream data = null,
+                                                               ChunkInfo chunkInfo,
+                                                               Stream data,
                                                                string contentType = null,
                                                                CancellationToken token = default(CancellationToken),
                                                                TimeSpan? timeout = null)
         {
-            // The model description travels as a JSON string alongside the optional data stream;
+            // The model description travels as a JSON string alongside the data stream;
             // the returned Guid is the upload ID that later chunk and commit calls must reuse with
             // the same projectId.
             return glueClient.v3_upload_data("legacy/projects/" + projectId + "/single_models",

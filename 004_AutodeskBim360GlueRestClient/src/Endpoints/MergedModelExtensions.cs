@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Autodesk.Bim360.Glue.Entities.V3;
 using Autodesk.Bim360.Glue.Rest.Client.Framework;
 using Autodesk.Bim360.Glue.Rest.Client.Hints;
-using Autodesk.Bim360.Glue.Rest.Client.Parsers;
 
 namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
 {
@@ -106,7 +105,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
         /// <param name="token">The cancellation token.</param>
         /// <param name="timeout">an optional timeout - otherwise we use the defaults.</param>
         /// <returns>the merged model info Id of the updated model.</returns>
-        public static Task<Guid> v3_update_merged_model(this IGlueClient glueClient, Guid mergedModelId, update_merged_model mergedModel, ChunkInfo chunkInfo = null, Stream data = null, string contentType = "nwf", CancellationToken token = default(CancellationToken), TimeSpan? timeout = null)
+        public static Task<Guid> v3_update_merged_model(this IGlueClient glueClient, Guid mergedModelId, update_merged_model mergedModel, ChunkInfo chunkInfo, Stream data, string contentType = "nwf", CancellationToken token = default(CancellationToken), TimeSpan? timeout = null)
         {
             string moduleAddress = "merged_models/" + mergedModelId.ToString();
             // The update record is serialized to JSON here and sent alongside the data; when
@@ -203,8 +202,8 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
 
             address += "/nwf/metadata";
 
-            // Unlike the NWF download, this request passes no flags, so the session flag is not
-            // set; it carries the same header as the download.
+            // This request passes no flags, so it takes Create's default, the session flag; it
+            // carries the same header as the download.
             var request = Framework.Implementation.ClientRequest.Create(HttpMethod.Get, address, query: new List<Parameter>(), headers: new[] { Tuple.Create(HEADER_NO_EMPTY_NWF, bool.TrueString) });
             // The typed Send parses the body as JSON into object_info, so this call expects
             // metadata rather than file bytes.

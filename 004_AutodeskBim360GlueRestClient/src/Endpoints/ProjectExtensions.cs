@@ -1,11 +1,6 @@
-using Autodesk.Bim360.Glue.Entities.Common;
 using Autodesk.Bim360.Glue.Entities.V3;
-using Autodesk.Bim360.Glue.Http;
-using Autodesk.Bim360.Glue.Rest.Client.Errors;
 using Autodesk.Bim360.Glue.Rest.Client.Framework;
 using Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation;
-using Autodesk.Bim360.Glue.Work;
-using Autodesk.Bim360.Support.Rm;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -70,7 +65,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
             var path = $"projects/{projectId}/single_models";
             // The model metadata is serialized to JSON and sent with the first chunk; the returned
             // Guid is the upload id that later chunk and commit calls must pass.
-            return glueClient.v3_upload_data<Guid>(path, HttpMethod.Post, Newtonsoft.Json.JsonConvert.SerializeObject(singleModel), chunkInfo, data, contentType, token, timeout);
+            return glueClient.v3_upload_data(path, HttpMethod.Post, Newtonsoft.Json.JsonConvert.SerializeObject(singleModel), chunkInfo, data, contentType, token, timeout);
         }
 
         /// <summary>
@@ -97,7 +92,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
         {
             var path = $"projects/{projectId}/merged_models";
 
-            return glueClient.v3_upload_data<Guid>(path, HttpMethod.Post, Newtonsoft.Json.JsonConvert.SerializeObject(mergedModel), chunkInfo, data, contentType, token, timeout);
+            return glueClient.v3_upload_data(path, HttpMethod.Post, Newtonsoft.Json.JsonConvert.SerializeObject(mergedModel), chunkInfo, data, contentType, token, timeout);
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Autodesk.Bim360.Glue.Entities.V3;
 using Autodesk.Bim360.Glue.Rest.Client.Framework;
 using Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation;
-using Autodesk.Bim360.Glue.Rest.Client.Serialization.V3;
 using Autodesk.Bim360.Glue.Rest.Client.Hints;
 using Newtonsoft.Json;
 
@@ -68,8 +67,8 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
             this IGlueClient glueClient,
             Guid singleModelId,
             update_single_model singleModel,
-            ChunkInfo chunkInfo = null,
-            Stream data = null,
+            ChunkInfo chunkInfo,
+            Stream data,
             string contentType = null,
             CancellationToken token = new CancellationToken(),
             TimeSpan? timeout = null)

@@ -25,14 +25,14 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework
         /// positionally or by name to reach this one.
         /// </summary>
         public static Task<IClientResponse> Get(this IGlueClient client,
-            string path, ClientRequestFlags flags, RequestHints hints, IEnumerable<Tuple<string, string>> headers = null, params Parameter[] parameters)
+            string path, ClientRequestFlags flags = ClientRequestFlags.UseSession, RequestHints hints = null, IEnumerable<Tuple<string, string>> headers = null, params Parameter[] parameters)
         {
             var request = ClientRequest.Create(HttpMethod.Get, path, flags, hints, parameters, headers);
             return client.Send(request);
         }
 
         public static Task<IClientResponse<TResponseObject>> Get<TResponseObject>(this IGlueClient client,
-            string path, ClientRequestFlags flags, RequestHints hints, params Parameter[] parameters)
+            string path, ClientRequestFlags flags = ClientRequestFlags.UseSession, RequestHints hints = null, params Parameter[] parameters)
         {
             var request = ClientRequest.Create(HttpMethod.Get, path, flags, hints, parameters);
             return client.Send<TResponseObject>(request);
@@ -43,7 +43,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework
         /// reference type.
         /// </summary>
         public static Task<IClientResponse<IEnumerable<TResponseObject>>> GetWithListResponse<TResponseObject>(this IGlueClient client,
-            string path, ClientRequestFlags flags, RequestHints hints, params Parameter[] parameters)
+            string path, ClientRequestFlags flags = ClientRequestFlags.UseSession, RequestHints hints = null, params Parameter[] parameters)
             where TResponseObject : class
         {
             var request = ClientRequest.Create(HttpMethod.Get, path, flags, hints, parameters);
@@ -64,7 +64,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework
                 flags |= ClientRequestFlags.PassParametersInRequestBody;
             }
 
-            var request = ClientRequest.Create(HttpMethod.Post, path, flags, flags, hints, parameters);
+            var request = ClientRequest.Create(HttpMethod.Post, path, flags, hints, parameters);
             return client.Send(request);
         }
 
@@ -117,16 +117,16 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework
         }
 
         public static Task<IClientResponse<TResponseObject>> Put<TRequestObject, TResponseObject>(this IGlueClient client,
-            string path, ClientRequestFlags flags, TRequestObject requestObject, RequestHints hints, params Parameter[] parameters)
+            string path, ClientRequestFlags flags, TRequestObject requestObject, RequestHints hints = null, params Parameter[] parameters)
         {
             var request = ClientRequest.Create(HttpMethod.Put, path, requestObject, flags, hints, parameters);
             return client.Send<TResponseObject>(request);
         }
 
         public static Task<IClientResponse> Delete(this IGlueClient client,
-            string path, ClientRequestFlags flags, RequestHints hints, params Parameter[] parameters)
+            string path, ClientRequestFlags flags = ClientRequestFlags.UseSession, RequestHints hints = null, params Parameter[] parameters)
         {
-            var request = ClientRequest.Create(HttpMethod.Delete, path, flags, flags, hints, parameters);
+            var request = ClientRequest.Create(HttpMethod.Delete, path, flags, hints, parameters);
             return client.Send(request);
         }
 
@@ -134,9 +134,9 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework
         /// Sets CloseConnection and uses SendNoResponse, since a HEAD reply has no body to read.
         /// </summary>
         public static Task<IClientResponse> Head(this IGlueClient client,
-            string path, ClientRequestFlags flags, RequestHints hints, params Parameter[] parameters)
+            string path, ClientRequestFlags flags = ClientRequestFlags.UseSession, RequestHints hints = null, params Parameter[] parameters)
         {
-            IClientRequest request = ClientRequest.Create(HttpMethod.Head, path, flags, flags, hints, parameters);
+            IClientRequest request = ClientRequest.Create(HttpMethod.Head, path, flags, hints, parameters);
             request.CloseConnection = true;
 
             return client.SendNoResponse(request);

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Autodesk.Bim360.Glue.Entities;
 using Autodesk.Bim360.Glue.Rest.Client.Framework;
 using Autodesk.Bim360.Glue.Rest.Client.Hints;
-using Autodesk.Bim360.Glue.Rest.Client.Serialization.V2;
 
 namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2
 {

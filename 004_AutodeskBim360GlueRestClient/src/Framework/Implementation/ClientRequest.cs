@@ -72,13 +72,14 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation
 
         /// <summary>
         /// Null hints, parameters and headers are treated as empty, so every argument except method
-        /// and path may be omitted.
+        /// and path may be omitted; the flags default to UseSession. A parameter without a name is
+        /// left out.
         /// </summary>
-        public static IClientRequest Create(HttpMethod method, string path, ClientRequestFlags flags, RequestHints hints, IEnumerable<Parameter> parameters, IEnumerable<Tuple<string,string>> headers = null)
+        public static IClientRequest Create(HttpMethod method, string path, ClientRequestFlags flags = ClientRequestFlags.UseSession, RequestHints hints = null, IEnumerable<Parameter> query = null, IEnumerable<Tuple<string,string>> headers = null)
         {
             hints = hints ?? new RequestHints();
            
-            parameters = parameters ?? Enumerable.Empty<Parameter>();
+            var parameters = query ?? Enumerable.Empty<Parameter>();
            
             headers = headers ?? Enumerable.Empty<Tuple<string, string>>();
 
@@ -92,7 +93,7 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation
             // Hint parameters are added before the caller's parameters, so they come first in the
             // query; duplicates are not merged.
             request.Parameters.AddRange(GetHintParameters(hints));
-            request.Parameters.AddRange(parameters);
+            request.Parameters.AddRange(parameters.Where(p => !string.IsNullOrEmpty(p.Name)));
             request.Headers = headers.ToList();
 
             return request;
