@@ -193,7 +193,8 @@ namespace GlueService
 
         private Folder FindFolder(Guid projectId, Guid? folderId)
         {
-            if (folderId == null)
+            // The ids of the project's root folders (SOAP folder structure) name the root, as null does.
+            if (folderId == null || ServiceState.IsRootFolderId(projectId, folderId.Value))
                 return null;
             Folder folder;
             lock (state.Sync)

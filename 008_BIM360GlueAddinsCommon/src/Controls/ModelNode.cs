@@ -41,7 +41,7 @@ namespace BIM360GlueAddinsCommon.Controls
         private void PopulateModelData(RecentModel model)
         {
             _modelData = model;
-            mainImage.Source = new BitmapImage(new Uri("../Resources/dataNodeModelMainImage.png", UriKind.RelativeOrAbsolute));
+            mainImage.Source = new BitmapImage(new Uri("/BIM360GlueAddinsCommon;component/Resources/dataNodeModelMainImage.png", UriKind.RelativeOrAbsolute));
             // FileName must not be null, since its Length is read here.
             if (model.FileName.Length <= MAX_NAME_LENGTH)
             {

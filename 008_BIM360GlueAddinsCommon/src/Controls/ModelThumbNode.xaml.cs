@@ -113,7 +113,7 @@ namespace BIM360GlueAddinsCommon.Controls
             {
                 this.Dispatcher.Invoke(new Action(() =>
                 {
-                    BitmapImage b = new BitmapImage(new Uri("../Resources/placeholder_mergedmodels.png", UriKind.RelativeOrAbsolute));
+                    BitmapImage b = new BitmapImage(new Uri("/BIM360GlueAddinsCommon;component/Resources/placeholder_mergedmodels.png", UriKind.RelativeOrAbsolute));
                     mainImage.Source = b;
 
                 }), DispatcherPriority.Background);
@@ -284,6 +284,15 @@ namespace BIM360GlueAddinsCommon.Controls
         private void mainImage_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             IsSelected = !IsSelected;
+        }
+
+        /// <summary>
+        /// Registered before the owner's Checked/Unchecked handlers, so IsSelected already holds the
+        /// new state when they read it.
+        /// </summary>
+        private void SelectModel_CheckedChanged(object sender, RoutedEventArgs e)
+        {
+            IsSelected = (sender as ToggleButton).IsChecked == true;
         }
 
         public bool IsSelected

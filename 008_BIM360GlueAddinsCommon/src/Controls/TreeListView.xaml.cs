@@ -12,9 +12,39 @@ namespace BIM360GlueAddinsCommon.Controls
   /// </summary>
   public class TreeListView : TreeView
   {
+    private static ResourceDictionary _templates;
+
     public TreeListView()
     {
+      Template = (ControlTemplate)Templates["TreeListViewTemplate"];
       Columns = new GridViewColumnCollection();
+    }
+
+    /// <summary>
+    /// The templates of TreeListView.xaml, loaded once. Each control sets its template itself, so
+    /// an ItemContainerStyle given by a page does not drop it.
+    /// </summary>
+    internal static ResourceDictionary Templates
+    {
+      get
+      {
+        if (_templates == null)
+        {
+          _templates = (ResourceDictionary)Application.LoadComponent(
+            new Uri("/BIM360GlueAddinsCommon;component/src/controls/treelistview.xaml", UriKind.Relative));
+        }
+        return _templates;
+      }
+    }
+
+    protected override DependencyObject GetContainerForItemOverride()
+    {
+      return new TreeListViewItem();
+    }
+
+    protected override bool IsItemItsOwnContainerOverride(object item)
+    {
+      return item is TreeListViewItem;
     }
 
     public GridViewColumnCollection Columns
@@ -31,10 +61,29 @@ namespace BIM360GlueAddinsCommon.Controls
       DependencyProperty.Register("Columns", typeof(GridViewColumnCollection), typeof(TreeListView), new UIPropertyMetadata(null));
   }
 
+  public class TreeListViewItem : TreeViewItem
+  {
+    public TreeListViewItem()
+    {
+      Template = (ControlTemplate)TreeListView.Templates["TreeListViewItemTemplate"];
+    }
+
+    protected override DependencyObject GetContainerForItemOverride()
+    {
+      return new TreeListViewItem();
+    }
+
+    protected override bool IsItemItsOwnContainerOverride(object item)
+    {
+      return item is TreeListViewItem;
+    }
+  }
+
   public class TreeListViewExpander : ToggleButton
   {
     public TreeListViewExpander()
     {
+      Template = (ControlTemplate)TreeListView.Templates["TreeListViewExpanderTemplate"];
     }
 
   }

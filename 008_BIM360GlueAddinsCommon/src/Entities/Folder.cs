@@ -72,5 +72,11 @@ namespace BIM360GlueAddinsCommon.Entities
                 OnPropertyChanged(nameof(GlueMessage));
             }
         }
+
+        [NotifyPropertyChangedInvocator]
+        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

@@ -79,13 +79,13 @@ namespace BIM360GlueAddinsCommon.Helpers
             }
             // The wait cursor is reset only on the final success path; the early-return paths
             // leave it set.
-            Mouse.SetCursor(Cursors.Wait);
+            UserFeedback.SetWaitCursor(true);
             if (string.IsNullOrEmpty(userId))
             {
                 PluginData.CurrentAccount.Password = string.Empty;
                 PluginData.CurrentAccount.Username = string.Empty;
                 
-                GlueMessageBox.Show2(Resources.Login_Username_Type, Resources.Bim360Glue);
+                UserFeedback.Show2(Resources.Login_Username_Type, Resources.Bim360Glue);
                 return false;
             }
 
@@ -125,7 +125,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             PluginData.IsLogin = true;
             PluginData.CurrentAccount.Username = userId;
             PluginData.NextState = State.Hosts;
-            Mouse.SetCursor(null);
+            UserFeedback.SetWaitCursor(false);
             return true;
         }
 
@@ -168,7 +168,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             }
             catch (Exception e)
             {
-                GlueMessageBox.Show2(e.Message, Resources.Bim360Glue);
+                UserFeedback.Show2(e.Message, Resources.Bim360Glue);
             }
         }
 
@@ -179,7 +179,7 @@ namespace BIM360GlueAddinsCommon.Helpers
 
             if (regionFromUri == null || hostFromUri == null)
             {
-                GlueMessageBox.Show2(Resources.ModelNameIsNotValid, Resources.Bim360Glue);
+                UserFeedback.Show2(Resources.ModelNameIsNotValid, Resources.Bim360Glue);
                 return;
             }
 
@@ -243,7 +243,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             // credentials.
             if (string.IsNullOrEmpty(company) || string.IsNullOrEmpty(userId))
             {
-                GlueMessageBox.Show2(Resources.User_Wrong_Credentials_Message, Resources.Bim360Glue);
+                UserFeedback.Show2(Resources.User_Wrong_Credentials_Message, Resources.Bim360Glue);
                 return false;
             }
 
@@ -264,7 +264,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                     if(string.IsNullOrEmpty(token))
                     {
                         StorageManager.RemoveHost();
-                        GlueMessageBox.Show2(Resources.Fail_To_Login_By_OAuth, Resources.Bim360Glue);
+                        UserFeedback.Show2(Resources.Fail_To_Login_By_OAuth, Resources.Bim360Glue);
                         return false;
                     }
                     // The server reports failure through errorMessage; a session string is used
@@ -279,7 +279,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                         {
                             PluginData.IsLogin = false;
                             PluginData.IsGlueLogin = false;
-                            GlueMessageBox.Show2(Resources.User_Wrong_Credentials_Message, Resources.Bim360Glue);
+                            UserFeedback.Show2(Resources.User_Wrong_Credentials_Message, Resources.Bim360Glue);
                             StorageManager.RemoveHost();
                             return false;
                         }
@@ -287,7 +287,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                         {
                             PluginData.IsLogin = false;
                             PluginData.IsGlueLogin = false;
-                            GlueMessageBox.Show2(Resources.User_Account_Locked_Message, Resources.Bim360Glue);
+                            UserFeedback.Show2(Resources.User_Account_Locked_Message, Resources.Bim360Glue);
                             StorageManager.RemoveHost();
                             return false;
                         }
@@ -327,7 +327,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                 PluginData.IsGlueLogin = false;
                 PluginData.SelectedHost = string.Empty;
                 StorageManager.RemoveHost();
-                GlueMessageBox.Show2(Resources.Connection_Error, Resources.Bim360Glue);
+                UserFeedback.Show2(Resources.Connection_Error, Resources.Bim360Glue);
                 return false;
             }
             catch (System.Exception ex)
@@ -336,7 +336,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                 PluginData.IsGlueLogin = false;
                 PluginData.SelectedHost = string.Empty;
                 StorageManager.RemoveHost();
-                GlueMessageBox.Show2(ex.Message, Resources.Bim360Glue);
+                UserFeedback.Show2(ex.Message, Resources.Bim360Glue);
                 return false;
             }
         }
@@ -364,7 +364,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             }
             catch (Exception)
             {
-                GlueMessageBox.Show2("Cannot establish a connection to BIM 360 Glue", Resources.BIM360_caption);
+                UserFeedback.Show2("Cannot establish a connection to BIM 360 Glue", Resources.BIM360_caption);
                 // The error is shown and then rethrown, so callers must catch it too.
                 throw;
             }
@@ -434,7 +434,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             }
             catch (Exception ex)
             {
-                GlueMessageBox.Show2(ex.Message, Resources.BIM360_caption);
+                UserFeedback.Show2(ex.Message, Resources.BIM360_caption);
             }
             return true;
         }
@@ -461,7 +461,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             }
             catch (FaultException fault)
             {
-                GlueMessageBox.Show2(fault.Message, Resources.Bim360Glue);
+                UserFeedback.Show2(fault.Message, Resources.Bim360Glue);
             }
 
             if (data != null && data.Rows.Count > 0)
@@ -483,7 +483,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                 }
                 catch (FaultException fault)
                 {
-                    GlueMessageBox.Show2(fault.Message, Resources.Bim360Glue);
+                    UserFeedback.Show2(fault.Message, Resources.Bim360Glue);
                 }
                 return userId;
             }

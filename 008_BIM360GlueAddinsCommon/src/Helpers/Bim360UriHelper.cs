@@ -60,11 +60,11 @@ namespace BIM360GlueAddinsCommon.Helpers
                         Logger.ErrorException(ex, "Error getting model by URI");
                         if (ex is System.Net.WebException)
                         {
-                            GlueMessageBox.Show2(Resources.Connection_Error, Resources.BIM360_caption);
+                            UserFeedback.Show2(Resources.Connection_Error, Resources.BIM360_caption);
                         }
                         // Shown after the connection message as well, so a network error produces
                         // two messages.
-                        GlueMessageBox.Show2(Resources.ModelNotFound, Resources.BIM360_caption);
+                        UserFeedback.Show2(Resources.ModelNotFound, Resources.BIM360_caption);
                     }
                 }
             }

@@ -234,10 +234,11 @@ namespace BIM360GlueAddinsCommon.Helpers
                 Logger.DebugFormat("Begin the progress of uploading model {0}", progressContext.FileForUpload.Name);
 
                 // A file another process holds open cannot be read, so it is reported as locked
-                // and never added to either list.
+                // and counted as failed, so the totals in UploadFile still reach the selected count.
                 if (IsFileLocked(progressContext.FileForUpload.FilePath))
                 {
                     progressContext.FileForUpload.UploadResult = UploadResult.FileLocked;
+                    PluginData.UploadFailedViews.Add(progressContext.FileForUpload);
                     progressContext.InterruptProgress(progressContext.FileForUpload.Name + Resources.Utilites_Alert_Locked_File);
                 }
                 else
@@ -394,7 +395,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                     {
                         Logger.DebugFormat("Model '{0}' is parsed!", e.fileId);
 
-                        string parsedInfors = string.Empty;
+                        System.Data.DataTable parsedInfors = null;
                         string link = string.Empty;
                         if (e.parsedStatus)
                         {

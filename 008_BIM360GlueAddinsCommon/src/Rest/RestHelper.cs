@@ -11,7 +11,6 @@ using Autodesk.Bim360.Glue.Entities.V3;
 using Autodesk.Bim360.Glue.Rest.Client.Endpoints;
 using Autodesk.Bim360.Glue.Rest.Client;
 using Autodesk.Bim360.Glue.Rest.Client.Framework;
-using Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.Extensions;
 using log4net;
 
 namespace BIM360GlueAddinsCommon.Rest
@@ -178,7 +177,7 @@ namespace BIM360GlueAddinsCommon.Rest
 
             // The host and authToken arguments are not used, and the client from CreateClient
             // makes the call.
-            return Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.LoginV2Extensions.user_info(client, "", username, "").Result.user_id;
+            return Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.LoginV2Extensions.user_info(client, "", "", username).Result.user_id;
         }
 
         public static string RestRequestNavisworksToken(string host, string authToken, string signRequest, string requestId, string environment, out string tokenHash)
@@ -218,7 +217,7 @@ namespace BIM360GlueAddinsCommon.Rest
             while (run)
             {
                 // Pages start at 1, with 20 projects per page.
-                var restProjects = await glueClient.project_list(page, pageSize, sort, sterm, userId, loginName, showAll, detailed, false).ConfigureAwait(false);
+                var restProjects = await glueClient.project_list(page, pageSize, sort, sterm, userId, loginName, showAll, false, detailed).ConfigureAwait(false);
                 if (restProjects != null)
                 {
                     glueRestProjects.AddRange(restProjects.project_list.Select(ProjectConvertor.Convert));
@@ -238,12 +237,12 @@ namespace BIM360GlueAddinsCommon.Rest
 
         public static Task<List<Model>> GetMergedModels()
         {
-            return GetModels(Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.ModelType.MergedModels);
+            return GetModels(Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.ModelType.Merged);
         }
 
         public static Task<List<Model>> GetSingleModels()
         {
-            return GetModels(Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.ModelType.SingleModels);
+            return GetModels(Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.ModelType.Single);
         }
 
         private static async Task<List<Model>> GetModels(Autodesk.Bim360.Glue.Rest.Client.Endpoints.V2.ModelType modelType)
@@ -282,7 +281,7 @@ namespace BIM360GlueAddinsCommon.Rest
             ModelInfo modelInfo = null;
 
             var client = PluginData.CreateClient();
-            var filter = new Filter("model_name", FilterCondition.Equal, modelName);
+            var filter = new Filter("model_name", FilterCondition.Equals, modelName);
             var requestHint = new RequestHints();
             requestHint.Filters.Add(filter);
 
@@ -303,7 +302,7 @@ namespace BIM360GlueAddinsCommon.Rest
             ModelInfo modelInfo = null;
 
             var client = PluginData.CreateClient();
-            var filter = new Filter("model_name", FilterCondition.Equal, modelName);
+            var filter = new Filter("model_name", FilterCondition.Equals, modelName);
             var requestHint = new RequestHints();
             requestHint.Filters.Add(filter);
 
@@ -333,8 +332,8 @@ namespace BIM360GlueAddinsCommon.Rest
 
         public static async Task<Model> GetV2ModelInfo(Guid modelVersionId)
         {
-            // The version id is passed as the viewer model id, with the Navisworks flag set.
-            var response = await PluginData.CreateClient().v2_model_info(modelId: null, viewerModelId: modelVersionId, isNavisworksFlag: true).ConfigureAwait(false);
+            // The version id is passed as the model version id.
+            var response = await PluginData.CreateClient().v2_model_info(modelId: null, versionId: modelVersionId).ConfigureAwait(false);
             if (response != null)
             {
                 return ModelConvertor.Convert(response);

@@ -26,31 +26,31 @@ namespace BIM360GlueAddinsCommon.Utilities
             get
             {
                 // Resolved once from the Environment setting; checks run in order, so a value
-                // holding both "dev" and ".eu" maps to DEVELOPMENT, and anything unmatched maps to
-                // LIVE.
+                // holding both "dev" and ".eu" maps to Development, and anything unmatched maps to
+                // Production.
                 if (_glueNewRestEnvironment == default(GlueEnvironment))
                 {
                     string enviroment = AppConfiguration.Environment.ToLower();
 
                     if (enviroment.Contains("dev"))
                     {
-                        _glueNewRestEnvironment = GlueEnvironment.DEVELOPMENT;
+                        _glueNewRestEnvironment = GlueEnvironment.Development;
                     }
                     else if (enviroment.Contains("staging"))
                     {
-                        _glueNewRestEnvironment = GlueEnvironment.STAGING;
+                        _glueNewRestEnvironment = GlueEnvironment.Staging;
                     }
                     else if (enviroment.Contains("local"))
                     {
-                        _glueNewRestEnvironment = GlueEnvironment.LOCAL;
+                        _glueNewRestEnvironment = GlueEnvironment.LocalExpress;
                     }
                     else if (enviroment.Contains(".eu"))
                     {
-                        _glueNewRestEnvironment = GlueEnvironment.EULIVE;
+                        _glueNewRestEnvironment = GlueEnvironment.Emea;
                     }
                     else
                     {
-                        _glueNewRestEnvironment = GlueEnvironment.LIVE;
+                        _glueNewRestEnvironment = GlueEnvironment.Production;
                     }
                 }
                 return _glueNewRestEnvironment;
@@ -61,13 +61,13 @@ namespace BIM360GlueAddinsCommon.Utilities
         private static GlueClientType _glueNewClientType;
 
         private static Dictionary<GlueAddinType, GlueClientType> _addinNewClientType = new Dictionary<GlueAddinType, GlueClientType>{
-            {GlueAddinType.AutoCADPlugin	        , GlueClientType.AutoCADEPlus     },
-	        {GlueAddinType.FabricationPlugin	    , GlueClientType.FabricationEPlus },
-	        {GlueAddinType.NavisworksPlugin	        , GlueClientType.NavisworksEPlus  },
-	        {GlueAddinType.RevitPlugin	            , GlueClientType.RevitEPlus       },
+            {GlueAddinType.AutoCADPlugin	        , GlueClientType.AutoCADPlugin    },
+	        {GlueAddinType.FabricationPlugin	    , GlueClientType.FabricationPlugin },
+	        {GlueAddinType.NavisworksPlugin	        , GlueClientType.NavisworksPlugin },
+	        {GlueAddinType.RevitPlugin	            , GlueClientType.RevitPlugin      },
 	        {GlueAddinType.DefaultPlugin	        , GlueClientType.RevitPlugin      },
 	        {GlueAddinType.NavisworksManage	        , GlueClientType.NavisworksManage },
-            {GlueAddinType.BIM360Navisworks         , GlueClientType.BIM360NavisworksEPlus }
+            {GlueAddinType.BIM360Navisworks         , GlueClientType.BIM360Navisworks }
           };
 
         public static GlueClientType GlueNewClientType

@@ -12,7 +12,15 @@ namespace BIM360GlueAddinsCommon.Utilities
             Equipment,
             OpenFromGlue,
             AppendFromGlue,
-            AttachFromGlue
+            AttachFromGlue,
+            FabricationPlugin,
+            // Names the add-ins use for the same workflows.
+            G360 = GlueIt,
+            Pinpoint = PinPoint,
+            PinpointMapping = PinPoint,
+            Clashes = PinPoint,
+            EquipmentMappingGeneral = Equipment,
+            Attach_Only = AttachFromGlue
         }
 
         public static string Version { get; private set; }

@@ -71,7 +71,7 @@ namespace BIM360GlueAddinsCommon.Utilities
 
         public static void HandleServiceException(Exception serviceException)
         {
-            Windows.GlueMessageBox.Show2(GetErrorMessage(serviceException),
+            UserFeedback.Show2(GetErrorMessage(serviceException),
                 Properties.Resources.Bim360Glue);
         }
 

@@ -1,7 +1,6 @@
 using System;
 using BIM360GlueAddinsCommon.Entities;
 using BIM360GlueAddinsCommon.Helpers;
-using BIM360GlueAddinsCommon.Utilities.ModelSelection;
 using BIM360GlueAddinsCommon.Views;
 
 namespace BIM360GlueAddinsCommon.ViewModels

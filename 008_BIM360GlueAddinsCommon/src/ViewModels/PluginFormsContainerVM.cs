@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using BIM360GlueAddinsCommon.Controls;
 using BIM360GlueAddinsCommon.Entities;
 using BIM360GlueAddinsCommon.Helpers;
 using BIM360GlueAddinsCommon.Interface;

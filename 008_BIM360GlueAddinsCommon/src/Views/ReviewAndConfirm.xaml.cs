@@ -814,8 +814,9 @@ namespace BIM360GlueAddinsCommon.Views
         private void ExportFormatComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Without the exporter the combo is disabled through binding, and any selection change
-            // is ignored here as well.
-            if (_isNavisworksExporterInstalled)
+            // is ignored here as well. The first selection of a (re)created row comes from the
+            // model's own export option (nothing removed) and is not a change.
+            if (_isNavisworksExporterInstalled && e.RemovedItems.Count > 0)
             {
                 var selectedComboBox = sender as ComboBox;
                 if (selectedComboBox != null)

@@ -683,5 +683,174 @@ namespace BIM360GlueAddinsCommon.WebService
                 this.ValidateAccountAIDCompleted(this, new ValidateAccountAIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://addins-service.example/ValidateAccountAIDReturnHosts", RequestNamespace="http://addins-service.example", ResponseNamespace="http://addins-service.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void ValidateAccountAIDReturnHosts(ref string[] userHosts, string company, string UserID, ref string userName, string invitationId, string password, string applicationVersion, ref string connection_id, ref string return_message, ref int user_type) {
+            object[] results = this.Invoke("ValidateAccountAIDReturnHosts", new object[] {
+                        userHosts,
+                        company,
+                        UserID,
+                        userName,
+                        invitationId,
+                        password,
+                        applicationVersion,
+                        connection_id,
+                        return_message,
+                        user_type});
+            userHosts = ((string[])(results[0]));
+            userName = ((string)(results[1]));
+            connection_id = ((string)(results[2]));
+            return_message = ((string)(results[3]));
+            user_type = ((int)(results[4]));
+        }
+        
+        public void ValidateAccountAIDReturnHostsAsync(string[] userHosts, string company, string UserID, string userName, string invitationId, string password, string applicationVersion, string connection_id, string return_message, int user_type) {
+            this.ValidateAccountAIDReturnHostsAsync(userHosts, company, UserID, userName, invitationId, password, applicationVersion, connection_id, return_message, user_type, null);
+        }
+        
+        public void ValidateAccountAIDReturnHostsAsync(string[] userHosts, string company, string UserID, string userName, string invitationId, string password, string applicationVersion, string connection_id, string return_message, int user_type, object userState) {
+            if ((this.ValidateAccountAIDReturnHostsOperationCompleted == null)) {
+                this.ValidateAccountAIDReturnHostsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnValidateAccountAIDReturnHostsOperationCompleted);
+            }
+            this.InvokeAsync("ValidateAccountAIDReturnHosts", new object[] {
+                        userHosts,
+                        company,
+                        UserID,
+                        userName,
+                        invitationId,
+                        password,
+                        applicationVersion,
+                        connection_id,
+                        return_message,
+                        user_type}, this.ValidateAccountAIDReturnHostsOperationCompleted, userState);
+        }
+        
+        private void OnValidateAccountAIDReturnHostsOperationCompleted(object arg) {
+            if ((this.ValidateAccountAIDReturnHostsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ValidateAccountAIDReturnHostsCompleted(this, new ValidateAccountAIDReturnHostsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://addins-service.example/Logout", RequestNamespace="http://addins-service.example", ResponseNamespace="http://addins-service.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void Logout(string connection_id, string host, ref string return_message) {
+            object[] results = this.Invoke("Logout", new object[] {
+                        connection_id,
+                        host,
+                        return_message});
+            return_message = ((string)(results[0]));
+        }
+        
+        public void LogoutAsync(string connection_id, string host, string return_message) {
+            this.LogoutAsync(connection_id, host, return_message, null);
+        }
+        
+        public void LogoutAsync(string connection_id, string host, string return_message, object userState) {
+            if ((this.LogoutOperationCompleted == null)) {
+                this.LogoutOperationCompleted = new System.Threading.SendOrPostCallback(this.OnLogoutOperationCompleted);
+            }
+            this.InvokeAsync("Logout", new object[] {
+                        connection_id,
+                        host,
+                        return_message}, this.LogoutOperationCompleted, userState);
+        }
+        
+        private void OnLogoutOperationCompleted(object arg) {
+            if ((this.LogoutCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.LogoutCompleted(this, new LogoutCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://addins-service.example/AuthenticateUserByRestAuthNToken", RequestNamespace="http://addins-service.example", ResponseNamespace="http://addins-service.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string AuthenticateUserByRestAuthNToken(string host, string authToken, string apiKey, string clientVersion, out string errorMessage) {
+            object[] results = this.Invoke("AuthenticateUserByRestAuthNToken", new object[] {
+                        host,
+                        authToken,
+                        apiKey,
+                        clientVersion});
+            errorMessage = ((string)(results[1]));
+            return ((string)(results[0]));
+        }
+        
+        public void AuthenticateUserByRestAuthNTokenAsync(string host, string authToken, string apiKey, string clientVersion) {
+            this.AuthenticateUserByRestAuthNTokenAsync(host, authToken, apiKey, clientVersion, null);
+        }
+        
+        public void AuthenticateUserByRestAuthNTokenAsync(string host, string authToken, string apiKey, string clientVersion, object userState) {
+            if ((this.AuthenticateUserByRestAuthNTokenOperationCompleted == null)) {
+                this.AuthenticateUserByRestAuthNTokenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateUserByRestAuthNTokenOperationCompleted);
+            }
+            this.InvokeAsync("AuthenticateUserByRestAuthNToken", new object[] {
+                        host,
+                        authToken,
+                        apiKey,
+                        clientVersion}, this.AuthenticateUserByRestAuthNTokenOperationCompleted, userState);
+        }
+        
+        private void OnAuthenticateUserByRestAuthNTokenOperationCompleted(object arg) {
+            if ((this.AuthenticateUserByRestAuthNTokenCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.AuthenticateUserByRestAuthNTokenCompleted(this, new AuthenticateUserByRestAuthNTokenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://addins-service.example/GetUserId", RequestNamespace="http://addins-service.example", ResponseNamespace="http://addins-service.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetUserId(string sessionId, string host) {
+            object[] results = this.Invoke("GetUserId", new object[] {
+                        sessionId,
+                        host});
+            return ((string)(results[0]));
+        }
+        
+        public void GetUserIdAsync(string sessionId, string host) {
+            this.GetUserIdAsync(sessionId, host, null);
+        }
+        
+        public void GetUserIdAsync(string sessionId, string host, object userState) {
+            if ((this.GetUserIdOperationCompleted == null)) {
+                this.GetUserIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetUserIdOperationCompleted);
+            }
+            this.InvokeAsync("GetUserId", new object[] {
+                        sessionId,
+                        host}, this.GetUserIdOperationCompleted, userState);
+        }
+        
+        private void OnGetUserIdOperationCompleted(object arg) {
+            if ((this.GetUserIdCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetUserIdCompleted(this, new GetUserIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://addins-service.example/GetUserById", RequestNamespace="http://addins-service.example", ResponseNamespace="http://addins-service.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable GetUserById(string sessionId, string host, string userId) {
+            object[] results = this.Invoke("GetUserById", new object[] {
+                        sessionId,
+                        host,
+                        userId});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void GetUserByIdAsync(string sessionId, string host, string userId) {
+            this.GetUserByIdAsync(sessionId, host, userId, null);
+        }
+        
+        public void GetUserByIdAsync(string sessionId, string host, string userId, object userState) {
+            if ((this.GetUserByIdOperationCompleted == null)) {
+                this.GetUserByIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetUserByIdOperationCompleted);
+            }
+            this.InvokeAsync("GetUserById", new object[] {
+                        sessionId,
+                        host,
+                        userId}, this.GetUserByIdOperationCompleted, userState);
+        }
+        
+        private void OnGetUserByIdOperationCompleted(object arg) {
+            if ((this.GetUserByIdCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetUserByIdCompleted(this, new GetUserByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

@@ -7,12 +7,6 @@ namespace BIM360GlueAddinsCommon.WebService {
     using System.Xml.Serialization;
 
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://clash-service.example")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RecentDetails))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(IRecent))]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://clash-service.example/GetAllClashTests", RequestNamespace="http://clash-service.example", ResponseNamespace="http://clash-service.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

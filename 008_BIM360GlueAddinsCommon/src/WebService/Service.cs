@@ -516,5 +516,215 @@ namespace BIM360GlueAddinsCommon.WebService {
         public event GetModelsByModelIdCompletedEventHandler GetModelsByModelIdCompleted;
         
         public event GetModelByModelIdCompletedEventHandler GetModelByModelIdCompleted;
+        
+        public event GetMergedModelLessDetailsCompletedEventHandler GetMergedModelLessDetailsCompleted;
+        
+        public event GetModelsByModelNameCompletedEventHandler GetModelsByModelNameCompleted;
+        
+        public event GetAllVersionModelOrFolderUnderFolderCompletedEventHandler GetAllVersionModelOrFolderUnderFolderCompleted;
+        
+        public event GetAllFoldersUnderFolderCompletedEventHandler GetAllFoldersUnderFolderCompleted;
+        
+        public event GetRootFolderIdCompletedEventHandler GetRootFolderIdCompleted;
+        
+        public event GetAllFileVersionsCompletedEventHandler GetAllFileVersionsCompleted;
+        
+        public event GetNFileVersionsCompletedEventHandler GetNFileVersionsCompleted;
+        
+        public event GetFolderStructureCompletedEventHandler GetFolderStructureCompleted;
+        
+        public event AddFolderCompletedEventHandler AddFolderCompleted;
+        
+        public event RenameFolderCompletedEventHandler RenameFolderCompleted;
+        
+        public event RenameMergedModelCompletedEventHandler RenameMergedModelCompleted;
+        
+        public event DeleteAllFilesByIdsCompletedEventHandler DeleteAllFilesByIdsCompleted;
+        
+        public event ModelDeletePermissionCompletedEventHandler ModelDeletePermissionCompleted;
+        
+        public event DeleteFileCompletedEventHandler DeleteFileCompleted;
+        
+        public event MoveFileCompletedEventHandler MoveFileCompleted;
+        
+        public event GetHiddenTransparentByModelIdCompletedEventHandler GetHiddenTransparentByModelIdCompleted;
+        
+        public event SearchVariationsForSingleModelCompletedEventHandler SearchVariationsForSingleModelCompleted;
+        
+        public event SearchVariationsForMergedModelCompletedEventHandler SearchVariationsForMergedModelCompleted;
+        
+        public event GetVariationDataByIdCompletedEventHandler GetVariationDataByIdCompleted;
+        
+        public event GetGlobalHiddenTransparentDataCompletedEventHandler GetGlobalHiddenTransparentDataCompleted;
+        
+        public event AddHiddenTransparentCompletedEventHandler AddHiddenTransparentCompleted;
+        
+        public event GetHiddenTransparentIdByNameCompletedEventHandler GetHiddenTransparentIdByNameCompleted;
+        
+        public event RenameHiddenTransparentCompletedEventHandler RenameHiddenTransparentCompleted;
+        
+        public event DeleteHiddenTransparentCompletedEventHandler DeleteHiddenTransparentCompleted;
+        
+        public event CreateMergedFileCompletedEventHandler CreateMergedFileCompleted;
+        
+        public event CheckForOldMergedVersionCompletedEventHandler CheckForOldMergedVersionCompleted;
+        
+        public event IsAllSubModelInMergedModelProcessedSuccessCompletedEventHandler IsAllSubModelInMergedModelProcessedSuccessCompleted;
+        
+        public event DeleteMergedSubModelsCompletedEventHandler DeleteMergedSubModelsCompleted;
+        
+        public event UpdateMergedFileCompletedEventHandler UpdateMergedFileCompleted;
+        
+        public event UploadThumbnailCompletedEventHandler UploadThumbnailCompleted;
+        
+        public event GetLastVersionMergedModelsNamesBySingleModelCompletedEventHandler GetLastVersionMergedModelsNamesBySingleModelCompleted;
+        
+        public event GetMergedModelsNamesBySingleModelCompletedEventHandler GetMergedModelsNamesBySingleModelCompleted;
+        
+        public event GetModelsNamesInMergeModelCompletedEventHandler GetModelsNamesInMergeModelCompleted;
+        
+        public event GetUploadFilePathCompletedEventHandler GetUploadFilePathCompleted;
+        
+        public event UploadNextChunkWithOutParseCompletedEventHandler UploadNextChunkWithOutParseCompleted;
+        
+        public event AutoUpdateModelsCompletedEventHandler AutoUpdateModelsCompleted;
+        
+        public event GetFileStatusCompletedEventHandler GetFileStatusCompleted;
+        
+        public event UpdateFileParsingStatusCompletedEventHandler UpdateFileParsingStatusCompleted;
+        
+        public event AddFileToParsingQueueCompletedEventHandler AddFileToParsingQueueCompleted;
+        
+        public event WaitFileToParseCompletedEventHandler WaitFileToParseCompleted;
+        
+        public event DownloadNextFileChunkCompletedEventHandler DownloadNextFileChunkCompleted;
+        
+        public event GetFileLengthCompletedEventHandler GetFileLengthCompleted;
+        
+        public event GetNwdFileLengthAndLastWriteTimeCompletedEventHandler GetNwdFileLengthAndLastWriteTimeCompleted;
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://soap-namespace.example/GetFileId", RequestNamespace="http://soap-namespace.example", ResponseNamespace="http://soap-namespace.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Guid GetFileId(string sessionId, string host, string projectName, string fileName) {
+            object[] results = this.Invoke("GetFileId", new object[] {
+                        sessionId,
+                        host,
+                        projectName,
+                        fileName});
+            return ((System.Guid)(results[0]));
+        }
+        
+        public void GetFileIdAsync(string sessionId, string host, string projectName, string fileName) {
+            this.GetFileIdAsync(sessionId, host, projectName, fileName, null);
+        }
+        
+        public void GetFileIdAsync(string sessionId, string host, string projectName, string fileName, object userState) {
+            if ((this.GetFileIdOperationCompleted == null)) {
+                this.GetFileIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetFileIdOperationCompleted);
+            }
+            this.InvokeAsync("GetFileId", new object[] {
+                        sessionId,
+                        host,
+                        projectName,
+                        fileName}, this.GetFileIdOperationCompleted, userState);
+        }
+        
+        private void OnGetFileIdOperationCompleted(object arg) {
+            if ((this.GetFileIdCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetFileIdCompleted(this, new GetFileIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://soap-namespace.example/GetLatestVersionFileId", RequestNamespace="http://soap-namespace.example", ResponseNamespace="http://soap-namespace.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetLatestVersionFileId(string sessionId, string host, string currentVersionFileId) {
+            object[] results = this.Invoke("GetLatestVersionFileId", new object[] {
+                        sessionId,
+                        host,
+                        currentVersionFileId});
+            return ((string)(results[0]));
+        }
+        
+        public void GetLatestVersionFileIdAsync(string sessionId, string host, string currentVersionFileId) {
+            this.GetLatestVersionFileIdAsync(sessionId, host, currentVersionFileId, null);
+        }
+        
+        public void GetLatestVersionFileIdAsync(string sessionId, string host, string currentVersionFileId, object userState) {
+            if ((this.GetLatestVersionFileIdOperationCompleted == null)) {
+                this.GetLatestVersionFileIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetLatestVersionFileIdOperationCompleted);
+            }
+            this.InvokeAsync("GetLatestVersionFileId", new object[] {
+                        sessionId,
+                        host,
+                        currentVersionFileId}, this.GetLatestVersionFileIdOperationCompleted, userState);
+        }
+        
+        private void OnGetLatestVersionFileIdOperationCompleted(object arg) {
+            if ((this.GetLatestVersionFileIdCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetLatestVersionFileIdCompleted(this, new GetLatestVersionFileIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://soap-namespace.example/CancelParsing", RequestNamespace="http://soap-namespace.example", ResponseNamespace="http://soap-namespace.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool CancelParsing(string sessionId, string host, string fileId, string projectId) {
+            object[] results = this.Invoke("CancelParsing", new object[] {
+                        sessionId,
+                        host,
+                        fileId,
+                        projectId});
+            return ((bool)(results[0]));
+        }
+        
+        public void CancelParsingAsync(string sessionId, string host, string fileId, string projectId) {
+            this.CancelParsingAsync(sessionId, host, fileId, projectId, null);
+        }
+        
+        public void CancelParsingAsync(string sessionId, string host, string fileId, string projectId, object userState) {
+            if ((this.CancelParsingOperationCompleted == null)) {
+                this.CancelParsingOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCancelParsingOperationCompleted);
+            }
+            this.InvokeAsync("CancelParsing", new object[] {
+                        sessionId,
+                        host,
+                        fileId,
+                        projectId}, this.CancelParsingOperationCompleted, userState);
+        }
+        
+        private void OnCancelParsingOperationCompleted(object arg) {
+            if ((this.CancelParsingCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.CancelParsingCompleted(this, new CancelParsingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://soap-namespace.example/GetRecentPublishDetailsById", RequestNamespace="http://soap-namespace.example", ResponseNamespace="http://soap-namespace.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public RecentPublish GetRecentPublishDetailsById(string sessionId, string host, string fileId) {
+            object[] results = this.Invoke("GetRecentPublishDetailsById", new object[] {
+                        sessionId,
+                        host,
+                        fileId});
+            return ((RecentPublish)(results[0]));
+        }
+        
+        public void GetRecentPublishDetailsByIdAsync(string sessionId, string host, string fileId) {
+            this.GetRecentPublishDetailsByIdAsync(sessionId, host, fileId, null);
+        }
+        
+        public void GetRecentPublishDetailsByIdAsync(string sessionId, string host, string fileId, object userState) {
+            if ((this.GetRecentPublishDetailsByIdOperationCompleted == null)) {
+                this.GetRecentPublishDetailsByIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetRecentPublishDetailsByIdOperationCompleted);
+            }
+            this.InvokeAsync("GetRecentPublishDetailsById", new object[] {
+                        sessionId,
+                        host,
+                        fileId}, this.GetRecentPublishDetailsByIdOperationCompleted, userState);
+        }
+        
+        private void OnGetRecentPublishDetailsByIdOperationCompleted(object arg) {
+            if ((this.GetRecentPublishDetailsByIdCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetRecentPublishDetailsByIdCompleted(this, new GetRecentPublishDetailsByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

@@ -7,6 +7,7 @@ namespace BIM360GlueAddinsCommon.Windows
         public AppManagerUpdateDialog()
         {
             InitializeComponent();
+            Title = Properties.Resources.Bim360Glue;
         }
 
         private void cancel_Click(object sender, RoutedEventArgs e)

@@ -386,7 +386,7 @@ namespace BIM360GlueAddinsCommon.Windows
 
 				if (e.NewValue != null)
 				{
-					((e.NewValue as FolderViewModel).IsSelected = true);
+					(e.NewValue as FolderViewModel).IsSelected = true;
 					// This keeps SelectedFolder in line with the tree, and it becomes the parent
 					// of the next created collection.
 					_selectedFolder = (e.NewValue as FolderViewModel).Folder;

@@ -1,0 +1,11 @@
+namespace BIM360GlueAddinsCommon.Enums
+{
+    /// <summary>
+    /// Values StorageManager keeps between runs.
+    /// </summary>
+    public enum StorageKey
+    {
+        Region,
+        Host
+    }
+}

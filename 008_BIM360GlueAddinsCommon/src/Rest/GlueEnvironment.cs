@@ -1,0 +1,14 @@
+namespace Autodesk.Glue
+{
+    /// <summary>
+    /// Service stages as CurrentProperties names them.
+    /// </summary>
+    internal enum GlueEnvironment
+    {
+        DEV,
+        QA,
+        BETA,
+        PROD,
+        LCL
+    }
+}
