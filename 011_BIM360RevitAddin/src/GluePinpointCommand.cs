@@ -1,6 +1,7 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using BIM360GlueAddinsCommon;
 using BIM360GlueAddinsCommon.ViewModels;
 using BIM360GlueAddinsCommon.Windows;
 using BIM360GlueAddinsCommon.Workflows;

@@ -7,6 +7,8 @@ namespace BIM360RevitAddin
 {
     public class RevitSSOObserver : IAdWebServicesObserver
     {
+        private readonly Guid _id = Guid.NewGuid();
+
         #region IAdWebServicesObserver interface
         public bool AboutToLogout()
         {
@@ -19,12 +21,12 @@ namespace BIM360RevitAddin
         }
 
         /// <summary>
-        /// Returns a new Guid on every call, so repeated calls never return the same id.
+        /// The same id on every call, so the observer can be removed by it.
         /// </summary>
         public Guid GetId()
         {
             //Don't use Guid.Empty, just return a unique Guid
-            return Guid.NewGuid();
+            return _id;
         }
 
         public void LoggedIn()

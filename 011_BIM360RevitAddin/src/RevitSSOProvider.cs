@@ -75,8 +75,6 @@ namespace BIM360RevitAddin
                 
         public void Dispose()
         {
-            // Removes by calling GetId again, which returns a new Guid each time, so the id passed
-            // here never equals one from an earlier call.
             service.RemoveObserver(observer.GetId());
         }
 

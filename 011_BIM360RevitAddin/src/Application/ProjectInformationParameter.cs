@@ -80,6 +80,7 @@ namespace BIM360RevitAddin.Application
             if (defParameter == null)
             {
                 ExternalDefinitionCreationOptions defOptions = new ExternalDefinitionCreationOptions(_parameterName, ParameterType.Text );
+                defOptions.GUID = new Guid(this._pramaterId);
                 defGroup.Definitions.Create(defOptions);
                 defParameter = defGroup.Definitions[this._parameterName];
             }

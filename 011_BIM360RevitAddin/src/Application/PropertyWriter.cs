@@ -34,6 +34,8 @@ namespace BIM360RevitAddin.Application
                 return false;
             }
             var informationGroup = InitParameterGroup(prmFile);
+            var transaction = new Transaction(app.ActiveUIDocument.Document, "Write equipment properties");
+            transaction.Start();
 
             foreach (var propertyInfo in PropertyList)
             {
@@ -103,6 +105,7 @@ namespace BIM360RevitAddin.Application
                     }
                 }
             }
+            transaction.Commit();
             return result;
         }
 
@@ -237,6 +240,7 @@ namespace BIM360RevitAddin.Application
             var fileInfo = new FileInfo(paramFilePath);
             if (false == fileInfo.Exists)
             {
+                Directory.CreateDirectory(fileInfo.DirectoryName);
                 // An empty file is created only so that OpenSharedParameterFile has a file to
                 // open; the group and definitions are then written into it.
                 File.Create(paramFilePath).Close();
