@@ -246,7 +246,7 @@ namespace BIM360GlueAutoCADAddin
             {
                // The exception is not rethrown, so setup carries on and reports success even when
                // the manifest was not written. The message box is the only signal.
-               MessageBox.Show("Fail to register Autodesk BIM 360 Glue plugin. Reason: " + ex.Message);
+               ShowMessage("Fail to register Autodesk BIM 360 Glue plugin. Reason: " + ex.Message);
             }
         }
 
@@ -271,8 +271,15 @@ namespace BIM360GlueAutoCADAddin
             catch (System.Exception ex)
             {
                 // As in Install, the failure is shown but not rethrown, so uninstall continues.
-                MessageBox.Show("Fail to unregister the Autodesk BIM 360 Glue plugin. Reason: " + ex.Message);
+                ShowMessage("Fail to unregister the Autodesk BIM 360 Glue plugin. Reason: " + ex.Message);
             }
+        }
+
+        // Kept apart so that Install and Uninstall mention no WPF type (Mono has no
+        // PresentationFramework and cannot compile a method that does).
+        private static void ShowMessage(string text)
+        {
+            MessageBox.Show(text);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Autodesk.AutoCAD.ApplicationServices;
-using Glue.AutoCAD.Addin.Utilities;
 using BIM360GlueAddinsCommon;
 using BIM360GlueAddinsCommon.ViewModels;
 using BIM360GlueAddinsCommon.Windows;
@@ -10,8 +9,6 @@ using System.Windows;
 using BIM360GlueAddinsCommon.Utilities;
 using BIM360GlueAddinsCommon.Helpers;
 using BIM360GlueAddinsCommon.Rest;
-using BIM360GlueAddinsCommon.WebViewWindow;
-using Autodesk.BIM360.Entities;
 
 namespace BIM360GlueAutoCADAddin.Commands
 {
@@ -71,7 +68,7 @@ namespace BIM360GlueAutoCADAddin.Commands
             // With an empty list nothing is queued and the caller gets false.
             if (PluginData.ModelsToLoad.Count < 1) 
             {
-                GlueMessageBox.Show2( "No models", Resources.Bim360Glue);
+                UserFeedback.Show2( "No models", Resources.Bim360Glue);
                 return false;
             }
 
@@ -96,6 +93,8 @@ namespace BIM360GlueAutoCADAddin.Commands
                 {
                     var uri = Bim360UriHelper.ConstructBim360Uri(model.Name + model.Extension);
                     var doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+                    // The host runs the command after this loop: the model is kept for it by its URI.
+                    NavisworksFileProtocolHandler.QueueAttach(uri);
 
                     // The command string is only queued. AutoCAD runs it after the current command
                     // ends, so every attach happens after this method returns. The trailing
@@ -104,7 +103,7 @@ namespace BIM360GlueAutoCADAddin.Commands
                 }
                 catch (Exception excep)
                 {
-                    GlueMessageBox.Show2(excep.Message, "Autodesk BIM 360 Glue");
+                    UserFeedback.Show2(excep.Message, "Autodesk BIM 360 Glue");
                     // Stops at the first failure: the remaining models are not attached and
                     // ModelsToLoad is kept.
                     return false;

@@ -23,9 +23,9 @@ namespace BIM360GlueAutoCADAddin.Commands
         public bool Logout()
         {
             bool result = false;
-            if (GluePinPointCommandHandler.pfc != null)
+            if (GluePinPointCommandHandler.IsPanelOpen)
             {
-                GluePinPointCommandHandler.pfc.Close();
+                ClosePanel();
             }
             if (PluginData.IsGlueLogin)
             {
@@ -43,6 +43,11 @@ namespace BIM360GlueAutoCADAddin.Commands
                 }
             }
             return result;
+        }
+
+        private static void ClosePanel()
+        {
+            GluePinPointCommandHandler.pfc.Close();
         }
     }
 }

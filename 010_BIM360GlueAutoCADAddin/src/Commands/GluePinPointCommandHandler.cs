@@ -4,7 +4,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using BIM360GlueAddinsCommon;
 using BIM360GlueAddinsCommon.Entities;
-using BIM360GlueAddinsCommon.Entities.Clash;
 using BIM360GlueAddinsCommon.Utilities;
 using BIM360GlueAddinsCommon.ViewModels;
 using BIM360GlueAddinsCommon.Windows;
@@ -97,7 +96,20 @@ namespace BIM360GlueAutoCADAddin.Commands
             }
         }
 
-        public static PluginFormsContainer pfc = null;
+        /// <summary>
+        /// The open pinpoint panel. It is kept as an object so that this class, and the sign-out that
+        /// checks it, load where the window type cannot be loaded (Mono has no WPF).
+        /// </summary>
+        public static PluginFormsContainer pfc
+        {
+            get { return (PluginFormsContainer)panel; }
+            set { panel = value; }
+        }
+        private static object panel = null;
+        public static bool IsPanelOpen
+        {
+            get { return panel != null; }
+        }
         /// <summary>
         /// Keys are ObjectId pointers of recoloured entities; values are their colours from before
         /// the recolouring.

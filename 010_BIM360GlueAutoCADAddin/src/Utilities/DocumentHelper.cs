@@ -455,6 +455,8 @@ namespace BIM360GlueAutoCADAddin.Utilities
                             acTrans.Commit();
                         }
                     }
+                    // From now on the first edit of the drawing restores the whole model.
+                    acCurDb.ObjectModified += new ObjectEventHandler(GluePinPointCommandHandler.acCurDb_ObjectModified);
                 }
                 else
                 {

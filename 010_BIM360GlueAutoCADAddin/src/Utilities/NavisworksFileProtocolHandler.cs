@@ -21,7 +21,7 @@ namespace BIM360GlueAutoCADAddin.Utilities
     {
         /// <summary>
         /// Maps each handle to the revision id used for byte reads; handles are never removed, so
-        /// the next handle value is simply the count.
+        /// the next handle value is simply the count plus one.
         /// </summary>
         private static Dictionary<IntPtr, Guid> handles = new Dictionary<IntPtr, Guid>();
 
@@ -51,6 +51,23 @@ namespace BIM360GlueAutoCADAddin.Utilities
             set;
         }
 
+        /// <summary>
+        /// Models of the attach commands still queued, by lower-cased URI; GetAggregateInfo takes its
+        /// model from here when the host runs the command.
+        /// </summary>
+        private static Dictionary<string, Tuple<Model, AggregateModelDefinition>> queuedAttaches = new Dictionary<string, Tuple<Model, AggregateModelDefinition>>();
+
+        /// <summary>
+        /// Moves the model set in LoadingModel or MergeModel to the queue under the URI of its attach
+        /// command, leaving both free for the next model.
+        /// </summary>
+        public static void QueueAttach(string uri)
+        {
+            queuedAttaches[uri.ToLower()] = new Tuple<Model, AggregateModelDefinition>(LoadingModel, MergeModel);
+            LoadingModel = null;
+            MergeModel = null;
+        }
+
         public void CloseFile(IntPtr filehandle)
         {
         }
@@ -69,8 +86,8 @@ namespace BIM360GlueAutoCADAddin.Utilities
                 Tuple<Guid, Guid> tuple = null;
                 if (LoadingModel != null)
                 {
-                    // Item1 is the version id and Item2 the model id here, the reverse of the
-                    // merge branch below.
+                    // The model's VersionId holds the model id and its ID the version id (see
+                    // ModelConvertor), so this is (model id, version id) as in the merge branch.
                     tuple = new Tuple<Guid, Guid>(Guid.Parse(LoadingModel.VersionId), Guid.Parse(LoadingModel.ID));
                     LoadingModel = null;
                 }
@@ -111,9 +128,9 @@ namespace BIM360GlueAutoCADAddin.Utilities
                         // Item2 also becomes the handle's id for ReadFile, so both must name the
                         // same revision.
                         navisworksFileInfo.revisionId = tuple.Item2.ToString();
-                        // The first handle is 0, which equals IntPtr.Zero, the value OpenFile
-                        // returns for an unknown name.
-                        IntPtr intPtr = new IntPtr(handles.Count);
+                        // Handles start at 1, since IntPtr.Zero is what OpenFile returns for an
+                        // unknown name.
+                        IntPtr intPtr = new IntPtr(handles.Count + 1);
                         fileInfoDictionary.Add(filename.ToLower(), new Tuple<IntPtr, NavisworksFileInfo>(intPtr, navisworksFileInfo));
                         handles.Add(intPtr, tuple.Item2);
                     }
@@ -167,6 +184,13 @@ namespace BIM360GlueAutoCADAddin.Utilities
         public NavisworksFileType GetAggregateInfo(string filename, ref string aggregateJson)
         {
             Reset();
+            Tuple<Model, AggregateModelDefinition> queued;
+            if (queuedAttaches.TryGetValue(filename.ToLower(), out queued))
+            {
+                queuedAttaches.Remove(filename.ToLower());
+                LoadingModel = queued.Item1;
+                MergeModel = queued.Item2;
+            }
             PluginData.SSOProvider = AutoCADSSOProvider.Instance;
             AccountHelper.LoginByUri(filename, PluginData.SSOProvider);
             if (PluginData.IsGlueLogin)

@@ -10,10 +10,15 @@ namespace BIM360GlueFabricationAddin.Utilities
         bool isLogin = false;
         string _signRequest = string.Empty;
         /// <summary>
-        /// Login state is fixed at construction from the static user info, and FabricationUtility
-        /// caches a single instance, so later SetUserInfo calls change no login state already read.
+        /// Login state is read from the static user info at construction and again on each Login,
+        /// so user info the host sets after a failed login is taken by the next one.
         /// </summary>
         public FabricationSSOProvider()
+        {
+            ReadLoginState();
+        }
+
+        private void ReadLoginState()
         {
             if (!string.IsNullOrWhiteSpace(FabricationSignedRequest.SignedRequest))
             {
@@ -36,6 +41,7 @@ namespace BIM360GlueFabricationAddin.Utilities
         {
             // Clearing the cache makes the next SignRequest read rebuild the OAuth query.
             _signRequest = string.Empty;
+            ReadLoginState();
             return isLogin;
         }
 
@@ -48,8 +54,8 @@ namespace BIM360GlueFabricationAddin.Utilities
         }
 
         /// <summary>
-        /// Clears the user info but not the signed request, so a provider built afterwards would
-        /// still count as logged in if one is set.
+        /// Clears the user info but not the signed request, so a later Login still counts as
+        /// logged in if one is set.
         /// </summary>
         public void ClearInfo()
         {

@@ -109,8 +109,8 @@ namespace BIM360GlueFabricationAddin.Utilities
         {
             get
             {
-                // Built lazily and cached for the process, so its login state reflects the user
-                // info present at first access.
+                // Built lazily and cached for the process; it reads the user info again on each
+                // Login.
                 if (_ssoProvider == null)
                 {
                     _ssoProvider = new FabricationSSOProvider();
