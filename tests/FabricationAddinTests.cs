@@ -1,4 +1,5 @@
 using BIM360GlueAddinsCommon;
+using BIM360GlueAddinsCommon.Rest;
 using BIM360GlueAddinsCommon.Utilities;
 using BIM360GlueFabricationAddin;
 using BIM360GlueFabricationAddin.Utilities;
@@ -40,13 +41,15 @@ namespace BackEnd.Tests
             Assert.Equal(string.Empty, provider.SignRequest);
             provider.ClearInfo();
 
-            addin.SetUserInfo("fab-user", "ck", "cs", "at", "ts");
+            // The consumer and token of users.json, so the service stand-in accepts the signature.
+            addin.SetUserInfo("fab-user", "host-consumer-key", "host-consumer-secret", "demo", "demo-token-secret");
 
             Assert.True(provider.Login());
             Assert.Equal("fab-user", provider.CurrentUserName);
             Assert.StartsWith("?", provider.SignRequest);
-            Assert.Contains("oauth_consumer_key=ck", provider.SignRequest);
-            Assert.Contains("oauth_token=at", provider.SignRequest);
+            Assert.Contains("oauth_token=demo", provider.SignRequest);
+            Assert.NotNull(SharedGlueService.Server);
+            Assert.False(string.IsNullOrEmpty(RestUtility.RestLoginByOAuth("demo", provider.SignRequest)));
         }
 
         [Fact]

@@ -88,7 +88,7 @@ namespace GlueService
         }
 
         /// <summary>
-        /// Sign-in with a request signed by the host's sign-in component: OAuth 1.0a over GET of
+        /// Sign-in with a request signed by the host's sign-in component: OAuth 1.0a over GET or POST of
         /// this service's base address, sent as the whole signed URL or as its query only.
         /// </summary>
         private void Authenticate()
@@ -98,7 +98,9 @@ namespace GlueService
             if (!Uri.TryCreate(text, UriKind.Absolute, out signed))
                 signed = new Uri(server.Prefix + "?" + text.TrimStart('?'));
             User user;
-            if (!OAuthVerifier.Verify(state, "GET", signed, OAuthVerifier.ParseQuery(signed.Query).GroupBy(p => p.Key).ToDictionary(g => g.Key, g => g.First().Value), out user)
+            var oauth = OAuthVerifier.ParseQuery(signed.Query).GroupBy(p => p.Key).ToDictionary(g => g.Key, g => g.First().Value);
+            // The signed text does not say its method: hosts A and B sign a GET, host C a POST.
+            if (!(OAuthVerifier.Verify(state, "GET", signed, oauth, out user) || OAuthVerifier.Verify(state, "POST", signed, oauth, out user))
                 || user == null)
                 throw new RestError(401, "Invalid signed header");
             if (user.Locked)
