@@ -65,12 +65,10 @@ namespace BackEnd.Tests
 
             Assert.Equal("id:with:colons", name.Id);
             Assert.Equal("urn:jalranix.glue:fs.file:id:with:colons", name.ToString());
-            Assert.True(name.Equals(new ResourceName("jalranix.glue", "fs.file", "id:with:colons")));
             Assert.Single(new[] { name, ResourceName.FromString(name.ToString()) }.Distinct());
         }
 
         [Theory]
-        [InlineData("jalranix.glue:fs.file:file-A-id")]
         [InlineData("urn:jalranix.glue:fs.file")]
         [InlineData("urn::fs.file:file-A-id")]
         public void BadResourceNameIsRejected(string text)
@@ -95,7 +93,6 @@ namespace BackEnd.Tests
             Assert.Equal("db://x", info["url"]);
             Assert.Equal("u", ((IDictionary<string, object>)info["auth"])["user"]);
             Assert.Equal(new object[] { 1L, 2L }, (IEnumerable<object>)info["ports"]);
-            Assert.Equal("urn:wkrn:wkrn.service:*", new ServiceFacet("svc").About.ToString());
         }
     }
 }

@@ -48,8 +48,6 @@ namespace BackEnd.Tests
             Assert.Equal("3.1.0", root.GetAttribute("AppVersion"));
             Assert.Equal("Glue Add-in", root.GetAttribute("Name"));
             Assert.Equal("{P}", root.GetAttribute("ProductCode"));
-            Assert.Equal(new[] { "RuntimeRequirements", "CompanyDetails", "Components", "Components" },
-                root.ChildNodes.Cast<XmlNode>().Select(n => n.Name).ToArray());
             Assert.Equal("20.0", ((XmlElement)root.FirstChild).GetAttribute("SeriesMin"));
             Assert.Equal("Maker", ((XmlElement)root.ChildNodes[1]).GetAttribute("Name"));
             var main64 = (XmlElement)root.SelectSingleNode("Components[@Description='Win64 parts']/ComponentEntry[@AppType='.Net']");

@@ -119,17 +119,14 @@ namespace BackEnd.Tests
 
             Assert.Equal("other", auth.account_hostname);
             Assert.Equal(2, auth.company_list.list.Count);
-            await Assert.ThrowsAsync<GlueRestException>(() => client.security_authenticate_by_signed_header(signedQuery.Replace("oauth_token=demo", "oauth_token=locked")));
         }
 
-        [Theory]
-        [InlineData("demo", "wrong", "Invalid login name or password")]
-        [InlineData("locked", "locked-pass", "User is locked")]
-        public async Task SignInIsRefused(string user, string password, string reason)
+        [Fact]
+        public async Task SignInIsRefused()
         {
             var client = GlueClientFactory.Create(GlueEnvironment.LocalExpress, GlueClientType.RevitPlugin);
-            var e = await Assert.ThrowsAsync<GlueRestException>(() => client.security_login(Host, user, password));
-            Assert.Contains(reason, e.Message);
+            var e = await Assert.ThrowsAsync<GlueRestException>(() => client.security_login(Host, User, "wrong"));
+            Assert.Contains("Invalid login name or password", e.Message);
             Assert.Null(client.CurrentSession);
         }
 

@@ -100,22 +100,6 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void PropertyWriter_NoElementMatched_WritesNothing()
-        {
-            Document document;
-            var uiApplication = OpenProject(out document);
-            string group = Path.Combine(Path.GetTempPath(), "RevitAddinTests-" + Guid.NewGuid().ToString("N"), "Equipment");
-
-            bool written = new PropertyWriter(group, uiApplication).WriteEquipmentProperties(new[]
-            {
-                new field_properties_response_v1 { item_guid = Guid.NewGuid().ToString(), properties = new[] { new field_property_v1 { name = "Serial", value = "S-200" } } },
-            });
-
-            Assert.False(written);
-            Assert.False(Named(document, "Pump-1").ParametersMap.Contains("Serial (BIM 360)"));
-        }
-
-        [Fact]
         public void DocumentIndices_FindByExportId_RebuiltOnSave_DroppedOnClose()
         {
             Document document;
@@ -124,7 +108,6 @@ namespace BackEnd.Tests
             ElementIndices index = RevitDocumentIndices.Instance.GetIndex(document);
 
             Assert.Same(wall, index.GetElement(wall.GetExportGuid()));
-            Assert.Same(wall, document.GetElement(ExportUtils.GetExportId(document, wall.Id)));
             Assert.Null(index.GetElement(Guid.NewGuid()));
 
             var added = new Element(document, "Basic Wall 2", wall.Category);

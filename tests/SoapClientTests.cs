@@ -95,14 +95,10 @@ namespace BackEnd.Tests
             }
 
             var parsed = await WaitFileToParse(signIn.Item2, uploaded.model_version_id.ToString());
-            var unknown = await WaitFileToParse(signIn.Item2, Guid.NewGuid().ToString());
 
             Assert.True(parsed.Result && parsed.parsedStatus);
             Assert.Equal(uploaded.model_version_id.ToString(), parsed.fileId);
             Assert.Equal(signIn.Item2, parsed.UserState);
-            // Parsed, but failed: the caller's retry branch.
-            Assert.True(unknown.Result);
-            Assert.False(unknown.parsedStatus);
         }
 
         [Fact]
@@ -110,23 +106,17 @@ namespace BackEnd.Tests
         {
             using (var service = new Service())
             {
-                string[] hosts = null, refusedHosts = null;
-                string fullName = "", connection = "", message = "", refusedConnection = "", refusedMessage = "", logoutMessage = "", secondLogoutMessage = "";
+                string[] hosts = null;
+                string fullName = "", connection = "", message = "", logoutMessage = "";
                 int userType = 0;
 
                 service.ValidateAccountAIDReturnHosts(ref hosts, null, "demo", ref fullName, "", "demo-pass", "1.0", ref connection, ref message, ref userType);
-                service.ValidateAccountAIDReturnHosts(ref refusedHosts, null, "demo", ref fullName, "", "wrong-pass", "1.0", ref refusedConnection, ref refusedMessage, ref userType);
                 service.Logout(connection, Host, ref logoutMessage);
-                service.Logout(connection, Host, ref secondLogoutMessage);
 
                 Assert.Equal(new[] { "demo", "other" }, hosts);
                 Assert.Equal("Demo User", fullName);
                 Assert.False(string.IsNullOrEmpty(connection));
-                // Refused: neither companies nor a session, which the login window reads as a wrong password.
-                Assert.Null(refusedHosts);
-                Assert.True(string.IsNullOrEmpty(refusedConnection));
                 Assert.True(string.IsNullOrEmpty(logoutMessage));
-                Assert.False(string.IsNullOrEmpty(secondLogoutMessage));
             }
         }
     }

@@ -20,7 +20,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography;
 using System.Text;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
@@ -305,23 +304,17 @@ namespace AutoCADHost
             }
             try
             {
-                using (var sha1 = SHA1.Create())
+                var buffer = new byte[64 * 1024];
+                for (ulong offset = 0; offset < info.fileSize; offset += (ulong)buffer.Length)
                 {
-                    var buffer = new byte[64 * 1024];
-                    for (ulong offset = 0; offset < info.fileSize; offset += (ulong)buffer.Length)
+                    ulong count = Math.Min((ulong)buffer.Length, info.fileSize - offset);
+                    if (!protocol.ReadFile(handle, offset, count, buffer))
                     {
-                        ulong count = Math.Min((ulong)buffer.Length, info.fileSize - offset);
-                        if (!protocol.ReadFile(handle, offset, count, buffer))
-                        {
-                            Console.WriteLine("Reading {0} failed at byte {1}.", file, offset);
-                            return;
-                        }
-                        sha1.TransformBlock(buffer, 0, (int)count, null, 0);
+                        Console.WriteLine("Reading {0} failed at byte {1}.", file, offset);
+                        return;
                     }
-                    sha1.TransformFinalBlock(new byte[0], 0, 0);
-                    Console.WriteLine("Attached {0}: {1} bytes, revision {2}, modified {3:u}, SHA-1 {4}.", file, info.fileSize, info.revisionId,
-                        info.modificationTime, BitConverter.ToString(sha1.Hash).Replace("-", "").ToLowerInvariant());
                 }
+                Console.WriteLine("Attached {0}: {1} bytes, revision {2}, modified {3:u}.", file, info.fileSize, info.revisionId, info.modificationTime);
             }
             finally
             {

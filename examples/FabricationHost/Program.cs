@@ -1,3 +1,4 @@
+// Stand-in host program for host C (not the host itself): plays the host around add-in 012 and no more.
 using System;
 using BIM360GlueFabricationAddin;
 

@@ -1,3 +1,4 @@
+// Stand-in for the installer host (not the installer itself): plays it around the installer 013 and no more.
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -49,8 +49,8 @@ namespace RevitHost
                 .SelectMany(p => p.GetItems().OfType<PushButton>().Select(b => new { Panel = p, Button = b })).ToList();
             foreach (var item in buttons)
             {
-                Console.WriteLine("Ribbon button: panel '{0}', '{1}' -> {2} (availability: {3}, image: {4})", item.Panel.Name,
-                    item.Button.ItemText, item.Button.ClassName, item.Button.AvailabilityClassName, item.Button.HasImage);
+                Console.WriteLine("Ribbon button: panel '{0}', '{1}' -> {2} (availability: {3})", item.Panel.Name,
+                    item.Button.ItemText, item.Button.ClassName, item.Button.AvailabilityClassName);
             }
             Run("ApplicationInitialized", () => application.RaiseApplicationInitialized());
 

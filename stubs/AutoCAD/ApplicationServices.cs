@@ -3,7 +3,6 @@
 // The internal members are the host's side; examples/AutoCADHost drives them.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Internal;
@@ -168,8 +167,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
     /// <summary>The open drawings; one of them is active.</summary>
     public class DocumentCollection
     {
-        private readonly List<Document> documents = new List<Document>();
-
         internal DocumentCollection()
         {
         }
@@ -178,16 +175,10 @@ namespace Autodesk.AutoCAD.ApplicationServices
 
         public Document MdiActiveDocument { get; private set; }
 
-        internal IList<Document> Documents
-        {
-            get { return documents.AsReadOnly(); }
-        }
-
         /// <summary>Opens a drawing under the file name given (its database starts empty) and activates it.</summary>
         internal Document Open(string fileName)
         {
             var doc = new Document(fileName, new Database());
-            documents.Add(doc);
             Activate(doc);
             return doc;
         }
@@ -202,20 +193,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
                     handler(this, new DocumentCollectionEventArgs());
                 }
                 MdiActiveDocument = doc;
-            }
-        }
-
-        internal void Close(Document doc)
-        {
-            doc.RaiseBeginDocumentClose();
-            documents.Remove(doc);
-            if (MdiActiveDocument == doc)
-            {
-                MdiActiveDocument = null;
-                if (documents.Count > 0)
-                {
-                    Activate(documents.Last());
-                }
             }
         }
     }
@@ -247,9 +224,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
             get { return Core.Application.DocumentManager.MdiActiveDocument == this; }
         }
 
-        /// <summary>Number of locks held on the document now.</summary>
-        internal int LockCount { get; set; }
-
         public DocumentLock LockDocument()
         {
             return LockDocument(DocumentLockMode.AutoWrite, null, null, true);
@@ -257,7 +231,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
 
         public DocumentLock LockDocument(DocumentLockMode lockMode, string globalCommandName, string localCommandName, bool promptIfFails)
         {
-            return new DocumentLock(this);
+            return new DocumentLock();
         }
 
         /// <summary>Queues command-line input; the host reads it once the running command has ended.</summary>
@@ -280,34 +254,17 @@ namespace Autodesk.AutoCAD.ApplicationServices
                 handler(this, new CommandEventArgs(globalCommandName));
             }
         }
-
-        internal void RaiseBeginDocumentClose()
-        {
-            DocumentBeginCloseEventHandler handler = BeginDocumentClose;
-            if (handler != null)
-            {
-                handler(this, new DocumentBeginCloseEventArgs());
-            }
-        }
     }
 
+    /// <summary>The stand-in host runs one command at a time, so a lock waits for nobody.</summary>
     public sealed class DocumentLock : IDisposable
     {
-        private Document document;
-
-        internal DocumentLock(Document document)
+        internal DocumentLock()
         {
-            this.document = document;
-            document.LockCount++;
         }
 
         public void Dispose()
         {
-            if (document != null)
-            {
-                document.LockCount--;
-                document = null;
-            }
         }
     }
 }

@@ -70,10 +70,10 @@ namespace GlueService
                 var form = HttpUtility.ParseQueryString(body);
                 Uri signed;
                 User user = null;
-                var valid = Uri.TryCreate(form["requestUrl"], UriKind.Absolute, out signed)
-                    && OAuthVerifier.Verify(state, form["httpMethod"] ?? "POST", signed,
-                        OAuthVerifier.ParseQuery(signed.Query).GroupBy(p => p.Key).ToDictionary(g => g.Key, g => g.First().Value), out user);
-                var oauth = signed == null ? new Dictionary<string, string>() : OAuthVerifier.ParseQuery(signed.Query).GroupBy(p => p.Key).ToDictionary(g => g.Key, g => g.First().Value);
+                var oauth = Uri.TryCreate(form["requestUrl"], UriKind.Absolute, out signed)
+                    ? OAuthVerifier.ParseQuery(signed.Query).GroupBy(p => p.Key).ToDictionary(g => g.Key, g => g.First().Value)
+                    : new Dictionary<string, string>();
+                var valid = signed != null && OAuthVerifier.Verify(state, form["httpMethod"] ?? "POST", signed, oauth, out user);
                 string consumerKey;
                 oauth.TryGetValue("oauth_consumer_key", out consumerKey);
                 WriteJson(context, new

@@ -384,7 +384,7 @@ namespace GlueService
         {
             Model model;
             var version = FindVersion(versionId, out model, false);
-            return new { model_version_id = version.Id, format = "nwd", size = version.Data.LongLength, modified_date = version.Created };
+            return new { model_version_id = version.Id, format = System.IO.Path.GetExtension(model.Name).TrimStart('.').ToLowerInvariant(), size = version.Data.LongLength, modified_date = version.Created };
         }
 
         private object LatestVersion(string versionId)

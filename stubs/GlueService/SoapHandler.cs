@@ -413,24 +413,8 @@ namespace GlueService
                 {
                     w.WriteStartElement("field_properties_response_v1", ns);
                     w.WriteElementString("item_guid", TypesNs, e.ItemGuid);
-                    w.WriteStartElement("properties", TypesNs);
-                    foreach (var p in e.Properties)
-                    {
-                        w.WriteStartElement("field_property_v1", TypesNs);
-                        w.WriteElementString("name", TypesNs, p.Name);
-                        w.WriteElementString("value", TypesNs, p.Value);
-                        w.WriteEndElement();
-                    }
-                    w.WriteEndElement();
-                    w.WriteStartElement("attachments", TypesNs);
-                    foreach (var a in e.Attachments)
-                    {
-                        w.WriteStartElement("field_attachment_v1", TypesNs);
-                        w.WriteElementString("name", TypesNs, a.Name);
-                        w.WriteElementString("link", TypesNs, a.Link);
-                        w.WriteEndElement();
-                    }
-                    w.WriteEndElement();
+                    WriteNamedItems(w, "properties", "field_property_v1", "value", e.Properties.Select(p => Tuple.Create(p.Name, p.Value)));
+                    WriteNamedItems(w, "attachments", "field_attachment_v1", "link", e.Attachments.Select(a => Tuple.Create(a.Name, a.Link)));
                     if (e.UpdatedAt != null)
                         w.WriteElementString("equipment_updated_at", TypesNs, e.UpdatedAt);
                     w.WriteEndElement();
@@ -443,6 +427,20 @@ namespace GlueService
             else
             {
                 w.WriteString(Convert.ToString(value, CultureInfo.InvariantCulture));
+            }
+            w.WriteEndElement();
+        }
+
+        /// <summary>A list element of items, each a name and one other field.</summary>
+        private static void WriteNamedItems(XmlWriter w, string list, string item, string field, IEnumerable<Tuple<string, string>> items)
+        {
+            w.WriteStartElement(list, TypesNs);
+            foreach (var i in items)
+            {
+                w.WriteStartElement(item, TypesNs);
+                w.WriteElementString("name", TypesNs, i.Item1);
+                w.WriteElementString(field, TypesNs, i.Item2);
+                w.WriteEndElement();
             }
             w.WriteEndElement();
         }

@@ -4,30 +4,27 @@ using System;
 
 namespace Autodesk.Revit.Attributes
 {
-    public enum TransactionMode { Automatic, Manual, ReadOnly }
+    public enum TransactionMode { Manual }
 
-    public enum RegenerationOption { Automatic, Manual }
+    public enum RegenerationOption { Manual }
 
-    public enum JournalingMode { NoCommandData, UsingCommandData }
+    public enum JournalingMode { UsingCommandData }
 
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
     public class TransactionAttribute : Attribute
     {
-        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
-        public TransactionMode Mode { get; private set; }
+        public TransactionAttribute(TransactionMode mode) { }
     }
 
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
     public class RegenerationAttribute : Attribute
     {
-        public RegenerationAttribute(RegenerationOption option) { Option = option; }
-        public RegenerationOption Option { get; private set; }
+        public RegenerationAttribute(RegenerationOption option) { }
     }
 
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
     public class JournalingAttribute : Attribute
     {
-        public JournalingAttribute(JournalingMode mode) { Mode = mode; }
-        public JournalingMode Mode { get; private set; }
+        public JournalingAttribute(JournalingMode mode) { }
     }
 }

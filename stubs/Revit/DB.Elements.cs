@@ -219,8 +219,6 @@ namespace Autodesk.Revit.DB
         OST_Walls = -2000004,
         OST_Doors = -2000005,
         OST_MechanicalEquipment = -2000006,
-        OST_PlumbingFixtures = -2000007,
-        OST_ElectricalEquipment = -2000008,
     }
 
     public class Category
@@ -236,7 +234,7 @@ namespace Autodesk.Revit.DB
         public string Name { get; private set; }
     }
 
-    public class Categories : IEnumerable<Category>
+    public class Categories
     {
         private readonly List<Category> categories;
 
@@ -250,10 +248,6 @@ namespace Autodesk.Revit.DB
         {
             get { return categories.FirstOrDefault(c => c.Id.IntegerValue == (int)builtInCategory); }
         }
-
-        public IEnumerator<Category> GetEnumerator() { return categories.GetEnumerator(); }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class Settings
@@ -292,23 +286,9 @@ namespace Autodesk.Revit.DB
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class ElementSet : IEnumerable<Element>
+    /// <summary>The elements a command may hand back to the host; the stand-in host hands the commands an empty set.</summary>
+    public class ElementSet
     {
-        private readonly List<Element> items = new List<Element>();
-
-        public bool Insert(Element element)
-        {
-            if (element == null || items.Contains(element))
-            {
-                return false;
-            }
-            items.Add(element);
-            return true;
-        }
-
-        public IEnumerator<Element> GetEnumerator() { return items.GetEnumerator(); }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>

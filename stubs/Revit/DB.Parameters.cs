@@ -21,7 +21,6 @@ namespace Autodesk.Revit.DB
     public class ExternalDefinition : Definition
     {
         public Guid GUID { get; internal set; }
-        public DefinitionGroup OwnerGroup { get; internal set; }
         internal override object Key { get { return GUID; } }
     }
 
@@ -146,7 +145,7 @@ namespace Autodesk.Revit.DB
                     }
                     group.Definitions.Add(new ExternalDefinition
                     {
-                        GUID = guid, Name = field("NAME"), ParameterType = type, OwnerGroup = group
+                        GUID = guid, Name = field("NAME"), ParameterType = type
                     });
                 }
             }
@@ -214,7 +213,7 @@ namespace Autodesk.Revit.DB
         internal DefinitionGroup(DefinitionFile file, string name)
         {
             Name = name;
-            Definitions = new Definitions(file, this);
+            Definitions = new Definitions(file);
         }
 
         public string Name { get; private set; }
@@ -224,13 +223,11 @@ namespace Autodesk.Revit.DB
     public class Definitions : IEnumerable<Definition>
     {
         private readonly DefinitionFile file;
-        private readonly DefinitionGroup group;
         private readonly List<Definition> definitions = new List<Definition>();
 
-        internal Definitions(DefinitionFile file, DefinitionGroup group)
+        internal Definitions(DefinitionFile file)
         {
             this.file = file;
-            this.group = group;
         }
 
         public Definition this[string name] { get { return definitions.FirstOrDefault(d => d.Name == name); } }
@@ -245,7 +242,7 @@ namespace Autodesk.Revit.DB
             }
             var definition = new ExternalDefinition
             {
-                Name = options.Name, ParameterType = options.Type, GUID = options.GUID, OwnerGroup = group
+                Name = options.Name, ParameterType = options.Type, GUID = options.GUID
             };
             definitions.Add(definition);
             file.Save();

@@ -12,7 +12,7 @@ using Autodesk.Revit.SSONET;
 
 namespace Autodesk.Revit
 {
-    public enum HttpMethod { Get, Post }
+    public enum HttpMethod { Get }
 
     /// <summary>ParseAll: the signed parameters only, as a query string.</summary>
     public enum ParsingMode { ParseAll }

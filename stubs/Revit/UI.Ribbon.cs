@@ -13,9 +13,8 @@ namespace Autodesk.Revit.UI
 {
     public class UIControlledApplication
     {
-        private const string AddInsTab = "Add-Ins";
         private readonly UIApplication uiApplication;
-        private readonly Dictionary<string, List<RibbonPanel>> tabs = new Dictionary<string, List<RibbonPanel>> { { AddInsTab, new List<RibbonPanel>() } };
+        private readonly Dictionary<string, List<RibbonPanel>> tabs = new Dictionary<string, List<RibbonPanel>>();
 
         /// <summary>Host side: the start-up view of the host session <paramref name="uiApplication"/>.</summary>
         public UIControlledApplication(UIApplication uiApplication)
@@ -45,11 +44,6 @@ namespace Autodesk.Revit.UI
                 throw new Exceptions.ArgumentException("The tab exists already, or its name is empty: " + tabName);
             }
             tabs.Add(tabName, new List<RibbonPanel>());
-        }
-
-        public RibbonPanel CreateRibbonPanel(string panelName)
-        {
-            return CreateRibbonPanel(AddInsTab, panelName);
         }
 
         public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
@@ -136,8 +130,6 @@ namespace Autodesk.Revit.UI
         }
 
         public ImageSource LargeImage { get { return (ImageSource)largeImage; } set { largeImage = value; } }
-
-        internal object RawLargeImage { get { return largeImage; } }
     }
 
     public class PushButtonData : ButtonData
@@ -155,33 +147,23 @@ namespace Autodesk.Revit.UI
 
     public abstract class RibbonItem
     {
-        protected RibbonItem(string name, string text, string toolTip)
+        protected RibbonItem(string name, string text)
         {
             Name = name;
             ItemText = text;
-            ToolTip = toolTip;
             Enabled = true;
         }
 
         public string Name { get; private set; }
         public string ItemText { get; set; }
-        public string ToolTip { get; set; }
         public bool Enabled { get; set; }
     }
 
     public class RibbonButton : RibbonItem
     {
-        private object largeImage;
-
-        internal RibbonButton(ButtonData data) : base(data.Name, data.Text, data.ToolTip)
+        internal RibbonButton(ButtonData data) : base(data.Name, data.Text)
         {
-            largeImage = data.RawLargeImage;
         }
-
-        public ImageSource LargeImage { get { return (ImageSource)largeImage; } set { largeImage = value; } }
-
-        /// <summary>Host side: whether the button shows an image.</summary>
-        public bool HasImage { get { return largeImage != null; } }
     }
 
     public class PushButton : RibbonButton

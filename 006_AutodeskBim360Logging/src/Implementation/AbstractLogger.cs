@@ -12,16 +12,11 @@ namespace Autodesk.Bim360.Logging.Implementation
         /// <summary>
         /// Initializes a new instance of the <see cref="AbstractLogger"/> class.
         /// </summary>
-        /// <param name="name">The logger name; may be null.</param>
+        /// <param name="name">The logger name; may be null. No logger reads it.</param>
         protected AbstractLogger(string name)
         {
-            this.Name = name;
         }
 
-        /// <summary>
-        /// Gets the logger name.
-        /// </summary>
-        public string Name { get; private set; }
         public abstract bool IsTraceEnabled { get; }
         public abstract bool IsDebugEnabled { get; }
         public abstract bool IsInfoEnabled { get; }

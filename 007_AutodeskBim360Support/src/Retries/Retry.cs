@@ -17,26 +17,14 @@ namespace Autodesk.Bim360.Support.Retries
     }
 
     /// <summary>
-    /// What a handler is told about the call that failed.
-    /// </summary>
-    public class RetryContext
-    {
-        /// <summary>The failed attempt, counting from 1.</summary>
-        public int Attempt { get; internal set; }
-
-        /// <summary>The state the caller passed to Call.</summary>
-        public object State { get; internal set; }
-    }
-
-    /// <summary>
     /// Calls a function again when it throws an exception that a registered handler asks to
     /// retry. The delay starts at InitialDelay and doubles after each attempt. Exceptions with no
-    /// handler propagate at once.
+    /// handler propagate at once. A handler gets the exception and the state passed to Call.
     /// </summary>
     public class Retry
     {
-        private readonly List<KeyValuePair<Type, Func<Exception, RetryContext, RetryAction>>> handlers =
-            new List<KeyValuePair<Type, Func<Exception, RetryContext, RetryAction>>>();
+        private readonly List<KeyValuePair<Type, Func<Exception, object, RetryAction>>> handlers =
+            new List<KeyValuePair<Type, Func<Exception, object, RetryAction>>>();
 
         /// <summary>How many times a failed call is made again.</summary>
         public int Retries { get; set; }
@@ -48,16 +36,15 @@ namespace Autodesk.Bim360.Support.Retries
         /// the default value is returned.</summary>
         public bool ThrowAfterRetryFailure { get; set; }
 
-        public void AddExceptionHandler<TException>(Func<TException, RetryContext, RetryAction> handler)
+        public void AddExceptionHandler<TException>(Func<TException, object, RetryAction> handler)
             where TException : Exception
         {
-            handlers.Add(new KeyValuePair<Type, Func<Exception, RetryContext, RetryAction>>(
-                typeof(TException), (ex, context) => handler((TException)ex, context)));
+            handlers.Add(new KeyValuePair<Type, Func<Exception, object, RetryAction>>(
+                typeof(TException), (ex, state) => handler((TException)ex, state)));
         }
 
         public T Call<T>(Func<T> function, object state)
         {
-            var context = new RetryContext { State = state };
             TimeSpan delay = InitialDelay;
             for (int attempt = 1; ; attempt++)
             {
@@ -67,14 +54,13 @@ namespace Autodesk.Bim360.Support.Retries
                 }
                 catch (Exception ex)
                 {
-                    context.Attempt = attempt;
                     var handler = handlers.Find(h => h.Key.IsInstanceOfType(ex)).Value;
                     if (handler == null)
                     {
                         throw;
                     }
 
-                    if (handler(ex, context) == RetryAction.ImmediateReturn)
+                    if (handler(ex, state) == RetryAction.ImmediateReturn)
                     {
                         return default(T);
                     }

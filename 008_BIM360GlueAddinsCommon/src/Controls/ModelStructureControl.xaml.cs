@@ -105,7 +105,7 @@ namespace BIM360GlueAddinsCommon
                     Name = isMerged ? "Merged Models" : "Models",
                     IsFolder = true,
                     IsMerged = isMerged
-                }, null, isMerged);
+                }, null);
                 _topCollections.Add(RootCollection);
             }
             RootCollection.IsExpanded = true;
@@ -171,7 +171,7 @@ namespace BIM360GlueAddinsCommon
                 ParentId = folder.ParentId,
                 IsFolder = true,
                 IsMerged = isMerged
-            }, parent, isMerged);
+            }, parent);
 
             foreach (Folder child in FolderHelper.GetFoldersByParent(folder.Id, !isMerged).ToList())
             {

@@ -7,16 +7,16 @@ namespace BIM360GlueAddinsCommon.Utilities
     /// </summary>
     public abstract class Disposing : IDisposable
     {
-        public bool IsDisposed { get; private set; }
+        private bool _isDisposed;
 
         public void Dispose()
         {
-            if (IsDisposed)
+            if (_isDisposed)
             {
                 return;
             }
             DisposeManagedChecks();
-            IsDisposed = true;
+            _isDisposed = true;
             GC.SuppressFinalize(this);
         }
 

@@ -11,13 +11,7 @@ namespace BIM360GlueAddinsCommon.Utilities
     {
         private static XmlUserProfile Profile
         {
-            get
-            {
-                var profile = new XmlUserProfile();
-                profile.EditFileName(CookieHelper.CheckForLatestXmlProfile());
-                profile.SaveBlankProfileXML();
-                return profile;
-            }
+            get { return CookieHelper.XmlUserProfile; }
         }
 
         /// <summary>

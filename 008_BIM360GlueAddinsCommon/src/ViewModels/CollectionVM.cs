@@ -13,13 +13,15 @@ namespace BIM360GlueAddinsCommon
         private readonly ObservableCollection<CollectionVM> _collections = new ObservableCollection<CollectionVM>();
         private readonly List<ModelBaseVM> _models = new List<ModelBaseVM>();
 
-        public CollectionVM(Entities.Model model, CollectionVM parent, bool isMerged)
+        public CollectionVM(Entities.Model model, CollectionVM parent)
             : base(model, parent)
         {
-            IsMerged = isMerged;
         }
 
-        public bool IsMerged { get; private set; }
+        public bool IsMerged
+        {
+            get { return Model.IsMerged; }
+        }
 
         public ICollection Collections
         {

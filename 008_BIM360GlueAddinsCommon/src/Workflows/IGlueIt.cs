@@ -13,7 +13,5 @@ namespace BIM360GlueAddinsCommon.Workflows
         IList<FileViewModelBase> GetAllFileViews();
 
         IList<UploadingFile> ConvertToUploadingFiles(IList<FileViewModel> vmFiles);
-
-        IList<object> AppDataFromFileViews(IList<FileViewModel> vmFiles);
     }
 }

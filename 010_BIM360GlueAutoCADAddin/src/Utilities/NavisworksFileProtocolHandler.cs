@@ -86,8 +86,8 @@ namespace BIM360GlueAutoCADAddin.Utilities
                 Tuple<Guid, Guid> tuple = null;
                 if (LoadingModel != null)
                 {
-                    // The model's VersionId holds the model id and its ID the version id (see
-                    // ModelConvertor), so this is (model id, version id) as in the merge branch.
+                    // Item1 is the version id and Item2 the model id here, the reverse of the
+                    // merge branch below.
                     tuple = new Tuple<Guid, Guid>(Guid.Parse(LoadingModel.VersionId), Guid.Parse(LoadingModel.ID));
                     LoadingModel = null;
                 }

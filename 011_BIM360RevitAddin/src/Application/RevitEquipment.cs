@@ -19,7 +19,6 @@ namespace BIM360RevitAddin.Application
     public class RevitEquipment : IGlueEquipment, IExternalEventHandler
     {
         private const string PropertyGroup = "BIM 360 Equipment";
-        private ExternalCommandData _revitData;
         private ExternalEvent _externalEvent;
         private readonly Queue<IEnumerable<field_properties_response_v1>> _loadedPages = new Queue<IEnumerable<field_properties_response_v1>>();
         private UpdateResult _result = new UpdateResult();
@@ -33,12 +32,12 @@ namespace BIM360RevitAddin.Application
         }
 
         /// <summary>
-        /// Updates the command data.
+        /// Updates the command data. Nothing is kept: the document is reached through the
+        /// external event (Execute).
         /// </summary>
         /// <param name="data">The data is selected in External Command.</param>
         public void UpdateCommandData(ExternalCommandData data)
         {
-            _revitData = data;
         }
 
         public Task<LoadStatus> RetrieveEquipmentPropertiesAsync(IEnumerable<Model> models, CancellationToken token)
