@@ -596,14 +596,17 @@ namespace GlueService
             var name = (string)request["name"];
             if (string.IsNullOrWhiteSpace(name))
                 throw new RestError(400, "name is required");
-            var parent = FindFolder(project.Id, ParseGuid((string)request["parent_folder_id"]));
+            var parentId = ParseGuid((string)request["parent_folder_id"]);
+            var parent = FindFolder(project.Id, parentId);
+            // Under a root folder of the SOAP folder structure, the root says the kind.
+            var rootType = parentId == ServiceState.RootFolderId(project.Id, true) ? "merged_model" : "single_model";
             var folder = new Folder
             {
                 Id = Guid.NewGuid(),
                 ProjectId = project.Id,
                 ParentId = parent == null ? (Guid?)null : parent.Id,
                 Name = name,
-                Type = (string)request["type"] ?? (parent == null ? "single_model" : parent.Type),
+                Type = (string)request["type"] ?? (parent == null ? rootType : parent.Type),
                 Created = DateTime.UtcNow,
                 CreatedBy = session.User.Id
             };
