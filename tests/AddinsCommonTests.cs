@@ -130,8 +130,12 @@ namespace BackEnd.Tests
             var project = RestUtility.GetAllProjectsPerUser().Result.Single(p => p.ProjectName == "Demo Project");
 
             string soapSession = PluginData.CurrentAccount.SessionId;
+            var toPublish = new UploadingFile();
+            PluginData.SelectedViews.Add(toPublish);
             Assert.True(AccountHelper.Logout());
             Assert.False(PluginData.IsGlueLogin);
+            // A company switch signs out inside the publish wizard: the files to publish stay.
+            Assert.Contains(toPublish, PluginData.SelectedViews);
             Assert.Equal(string.Empty, PluginData.CurrentAccount.SessionId);
 
             // The REST token is closed...

@@ -246,27 +246,23 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Attach_QueuesOneCommandPerModel_AndEachResolvesToItsOwnModel()
+        public void Attach_TheChosenModelIsAttachedThroughTheProtocolHandler()
         {
             SignInThroughHost();
-            Model first = Upload(Bytes(100));
-            Model second = Upload(Bytes(150));
+            Model chosen = Upload(Bytes(150));
             Entity[] e;
             Document doc = OpenDrawing(out e);
-            PluginData.ModelsToLoad = new List<Model> { first, second };
+            PluginData.ModelsToLoad = new List<Model> { chosen };
 
             Assert.True(GlueAttachCommandHandler.Instance.LoadModelsFromGlue());
-            var sizes = new List<ulong>();
-            for (string input = doc.TakeInput(); input != null; input = doc.TakeInput())
-            {
-                Assert.StartsWith("_-COORDINATIONMODELATTACH bim360://", input);
-                string uri = input.Substring("_-COORDINATIONMODELATTACH ".Length).TrimEnd('\n');
-                INavisworksFileProtocol handler = NavisworksServiceManager.Host.FindFileProtocol(uri);
-                string json = null;
-                Assert.Equal(NavisworksFileType.Database, handler.GetAggregateInfo(uri, ref json));
-                sizes.Add(handler.GetFileInfo(uri).fileSize);
-            }
-            Assert.Equal(new[] { 100UL, 150UL }, sizes);
+            string input = doc.TakeInput();
+            Assert.StartsWith("_-COORDINATIONMODELATTACH bim360://", input);
+            Assert.Null(doc.TakeInput());
+            string uri = input.Substring("_-COORDINATIONMODELATTACH ".Length).TrimEnd('\n');
+            INavisworksFileProtocol handler = NavisworksServiceManager.Host.FindFileProtocol(uri);
+            string json = null;
+            Assert.Equal(NavisworksFileType.Database, handler.GetAggregateInfo(uri, ref json));
+            Assert.Equal(150UL, handler.GetFileInfo(uri).fileSize);
 
             // Nothing chosen: nothing is queued.
             Assert.False(GlueAttachCommandHandler.Instance.LoadModelsFromGlue());

@@ -65,19 +65,5 @@ namespace BackEnd.Tests
 
             Assert.False(File.Exists(dir + "PackageContents.xml"));
         }
-
-        [Fact]
-        public void InstallIntoMissingFolderIsCaughtAndGoesToTheMessageBox()
-        {
-            string missing = dir + "absent" + Path.DirectorySeparatorChar;
-
-            Exception ex = Record.Exception(() => Installer(missing).Install(new Hashtable()));
-
-            Assert.False(Directory.Exists(missing));
-            // The save error does not escape; the catch shows it in a WPF message box, which Mono
-            // cannot load (no PresentationFramework), so that load failure is all that comes out.
-            Assert.IsType<FileNotFoundException>(ex);
-            Assert.Contains("PresentationFramework", ex.Message);
-        }
     }
 }

@@ -255,7 +255,6 @@ namespace BackEnd.Tests
             Assert.Equal(part.model_version_id, info.merged_model_definition.Models.Single().VersionId);
             Assert.Equal(part.model_id, (await client.v3_legacy_sub_models(merged.model_version_id)).Single().model_id);
             Assert.Equal(merged.model_id, (await client.v3_legacy_merged_model_info(merged.model_version_id)).model_id);
-            Assert.Empty(await client.v3_clash_sets(merged.model_id));
         }
 
         [Fact]

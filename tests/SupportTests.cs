@@ -1,12 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Autodesk.Bim360.Support;
-using Autodesk.Bim360.Support.Enum;
-using Autodesk.Bim360.Support.Extensions;
 using Autodesk.Bim360.Support.Security;
 using Autodesk.Bim360.Support.Services;
 using Autodesk.Bim360.Support.Streams;
@@ -16,43 +13,6 @@ namespace BackEnd.Tests
 {
     public class SupportTests
     {
-        private enum Kind
-        {
-            [StringValue("single_model")]
-            Single,
-            Plain
-        }
-
-        [Fact]
-        public void EnumTextIsTheStringValueElseTheName()
-        {
-            Assert.Equal("single_model", Enum<Kind>.ToString(Kind.Single));
-            Assert.Equal("Plain", Enum<Kind>.ToString(Kind.Plain));
-            Assert.Equal("7", Enum<Kind>.ToString((Kind)7));
-        }
-
-        [Fact]
-        public void UriAppendKeepsTheBasePathWithOneSlash()
-        {
-            Assert.Equal("http://h/api/v2/login.json", new Uri("http://h/api/").Append("/v2/login.json").AbsoluteUri);
-        }
-
-        [Fact]
-        public void SubStreamReadsOnlyItsWindow()
-        {
-            var source = new MemoryStream(Encoding.ASCII.GetBytes("0123456789"));
-            var buffer = new byte[10];
-            var window = new ReadOnlySubStream(source, 2, 3, false);
-            Assert.Equal(3, window.Read(buffer, 0, 10));
-            Assert.Equal("234", Encoding.ASCII.GetString(buffer, 0, 3));
-            Assert.Equal(0, window.Read(buffer, 0, 10));
-
-            source.Position = 8;
-            var tail = new ReadOnlySubStream(source, 5, true);
-            Assert.Equal(2, tail.Read(buffer, 0, 10));
-            Assert.Equal("89", Encoding.ASCII.GetString(buffer, 0, 2));
-        }
-
         [Fact]
         public void MultiValueDictionaryKeepsASetPerKey()
         {

@@ -21,6 +21,8 @@ namespace BIM360GlueAddinsCommon
 
         static PluginData()
         {
+            SelectedViews = new List<UploadingFile>();
+            ResetGlueInfoBeforeGlue();
             ClearInformation();
             ActiveSessions = new DataTable();
         }
@@ -95,8 +97,8 @@ namespace BIM360GlueAddinsCommon
         #endregion
 
         /// <summary>
-        /// Forgets the signed-in user and everything chosen since; the provider, add-in type and
-        /// region stay.
+        /// Forgets the signed-in user and everything chosen since; the provider, add-in type,
+        /// region and the files to publish stay.
         /// </summary>
         public static void ClearInformation()
         {
@@ -113,13 +115,12 @@ namespace BIM360GlueAddinsCommon
             SelectedClashReport = new ClashReport();
             SelectedFolder = null;
             ModelsToLoad = new List<Model>();
-            SelectedViews = new List<UploadingFile>();
-            ResetGlueInfoBeforeGlue();
             IsGluing = false;
         }
 
         /// <summary>
-        /// Empties the result lists of the previous gluing before a new one starts.
+        /// Empties the result lists of the previous gluing before a new one starts, or after one
+        /// failed, and ends the gluing.
         /// </summary>
         public static void ResetGlueInfoBeforeGlue()
         {
@@ -130,6 +131,7 @@ namespace BIM360GlueAddinsCommon
             ParsedViews = new List<UploadingFile>();
             NotParsedViews = new List<UploadingFile>();
             IsUploadFinished = false;
+            IsGluing = false;
         }
 
         /// <summary>

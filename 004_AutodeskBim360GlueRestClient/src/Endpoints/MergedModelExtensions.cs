@@ -202,8 +202,8 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
 
             address += "/nwf/metadata";
 
-            // This request passes no flags, so it takes Create's default, the session flag; it
-            // carries the same header as the download.
+            // Unlike the NWF download, this request passes no flags, so the session flag is not
+            // set; it carries the same header as the download.
             var request = Framework.Implementation.ClientRequest.Create(HttpMethod.Get, address, query: new List<Parameter>(), headers: new[] { Tuple.Create(HEADER_NO_EMPTY_NWF, bool.TrueString) });
             // The typed Send parses the body as JSON into object_info, so this call expects
             // metadata rather than file bytes.

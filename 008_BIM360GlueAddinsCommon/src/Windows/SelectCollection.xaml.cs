@@ -193,6 +193,8 @@ namespace BIM360GlueAddinsCommon.Windows
 				// still being named.
 				_addingFolder = true;
 				addingFolder = new Folder();
+				// Not created yet: a null Id shows the name box.
+				addingFolder.Id = null;
 				// AddFolder compares against this same literal to spot an untouched default name.
 				addingFolder.Name = "New Folder"; //default value
 

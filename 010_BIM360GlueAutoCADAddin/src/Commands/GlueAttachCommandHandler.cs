@@ -93,8 +93,6 @@ namespace BIM360GlueAutoCADAddin.Commands
                 {
                     var uri = Bim360UriHelper.ConstructBim360Uri(model.Name + model.Extension);
                     var doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-                    // The host runs the command after this loop: the model is kept for it by its URI.
-                    NavisworksFileProtocolHandler.QueueAttach(uri);
 
                     // The command string is only queued. AutoCAD runs it after the current command
                     // ends, so every attach happens after this method returns. The trailing

@@ -51,23 +51,6 @@ namespace BIM360GlueAutoCADAddin.Utilities
             set;
         }
 
-        /// <summary>
-        /// Models of the attach commands still queued, by lower-cased URI; GetAggregateInfo takes its
-        /// model from here when the host runs the command.
-        /// </summary>
-        private static Dictionary<string, Tuple<Model, AggregateModelDefinition>> queuedAttaches = new Dictionary<string, Tuple<Model, AggregateModelDefinition>>();
-
-        /// <summary>
-        /// Moves the model set in LoadingModel or MergeModel to the queue under the URI of its attach
-        /// command, leaving both free for the next model.
-        /// </summary>
-        public static void QueueAttach(string uri)
-        {
-            queuedAttaches[uri.ToLower()] = new Tuple<Model, AggregateModelDefinition>(LoadingModel, MergeModel);
-            LoadingModel = null;
-            MergeModel = null;
-        }
-
         public void CloseFile(IntPtr filehandle)
         {
         }
@@ -184,13 +167,6 @@ namespace BIM360GlueAutoCADAddin.Utilities
         public NavisworksFileType GetAggregateInfo(string filename, ref string aggregateJson)
         {
             Reset();
-            Tuple<Model, AggregateModelDefinition> queued;
-            if (queuedAttaches.TryGetValue(filename.ToLower(), out queued))
-            {
-                queuedAttaches.Remove(filename.ToLower());
-                LoadingModel = queued.Item1;
-                MergeModel = queued.Item2;
-            }
             PluginData.SSOProvider = AutoCADSSOProvider.Instance;
             AccountHelper.LoginByUri(filename, PluginData.SSOProvider);
             if (PluginData.IsGlueLogin)

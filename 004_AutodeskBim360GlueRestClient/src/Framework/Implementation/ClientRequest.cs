@@ -72,10 +72,10 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation
 
         /// <summary>
         /// Null hints, parameters and headers are treated as empty, so every argument except method
-        /// and path may be omitted; the flags default to UseSession. A parameter without a name is
+        /// and path may be omitted; the flags default to None. A parameter without a name is
         /// left out.
         /// </summary>
-        public static IClientRequest Create(HttpMethod method, string path, ClientRequestFlags flags = ClientRequestFlags.UseSession, RequestHints hints = null, IEnumerable<Parameter> query = null, IEnumerable<Tuple<string,string>> headers = null)
+        public static IClientRequest Create(HttpMethod method, string path, ClientRequestFlags flags = ClientRequestFlags.None, RequestHints hints = null, IEnumerable<Parameter> query = null, IEnumerable<Tuple<string,string>> headers = null)
         {
             hints = hints ?? new RequestHints();
            
