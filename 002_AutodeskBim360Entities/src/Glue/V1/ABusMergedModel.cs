@@ -86,7 +86,7 @@ namespace Autodesk.Bim360.Entities.Glue.V1
 		/// Validate that a minimum of 1 model has been translated
 		/// </summary>
 		/// <param name="context"></param>
-		[System.Runtime.Serialization.OnSerialized()]
+		[System.Runtime.Serialization.OnDeserialized()]
 		private void ValidateAtleastOneModel(System.Runtime.Serialization.StreamingContext context)
 		{
 			// An empty Models list is rejected with a JsonSerializationException instead of
