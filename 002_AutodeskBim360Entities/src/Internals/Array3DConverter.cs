@@ -14,8 +14,7 @@ namespace Autodesk.Bim360.Entities.Internals
         where DerivedType : Array3D, new()
     {
         /// <summary>
-        /// This buffer is shared across WriteJson calls on one converter instance, so two threads
-        /// writing through the same instance can mix their values.
+        /// This buffer is not used by WriteJson, which builds its own array on each call.
         /// </summary>
         private readonly double[] angles = new double[3];
 
@@ -46,11 +45,12 @@ namespace Autodesk.Bim360.Entities.Internals
         {
             DerivedType cast = (DerivedType)value;
 
-            this.angles[0] = cast.X;
-            this.angles[1] = cast.Y;
-            this.angles[2] = cast.Z;
+            double[] angles = new double[3];
+            angles[0] = cast.X;
+            angles[1] = cast.Y;
+            angles[2] = cast.Z;
 
-            serializer.Serialize(writer, this.angles);
+            serializer.Serialize(writer, angles);
         }
     }
 }
