@@ -177,8 +177,12 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
             var query = new StringBuilder();
             query.Append("single_models/");
             query.Append(modelId);
-            // The path never includes a version segment, so versionId does not affect this
-            // request.
+            if (versionId.HasValue)
+            {
+                query.Append("/versions/");
+                query.Append(versionId);
+            }
+            // The properties segment comes after the optional version segment.
             query.Append("/properties");
 
             string resquestPathFull = query.ToString();
