@@ -69,7 +69,8 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Framework.Implementation
                     throw new InvalidOperationException(Properties.Resources.ERROR_INTERNAL_ERROR);
             }
 
-            // Environment is never assigned here, so it keeps its default value.
+            // Environment records the stage these credentials were created for.
+            clientCredentials.Environment = glueEnvironment;
             return clientCredentials;
         }
         
