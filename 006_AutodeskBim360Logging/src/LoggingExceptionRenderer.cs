@@ -2,6 +2,7 @@ namespace Autodesk.Bim360.Logging
 {
     using System;
     using System.Collections;
+    using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
     using System.Text;
@@ -12,6 +13,9 @@ namespace Autodesk.Bim360.Logging
     /// </summary>
     public static class LoggingExceptionRenderer
     {
+        // Objects whose properties are currently being expanded on this thread, outermost first.
+        [ThreadStatic]
+        private static List<object> expandingObjects;
         public static string DescribeException(Exception e)
         {
             var sb = new StringBuilder();
@@ -116,7 +120,27 @@ namespace Autodesk.Bim360.Logging
                             // A null result makes the recursive call throw on GetType; the catch
                             // then prints the skip line instead.
                             object newObj = getMethod.Invoke(obj, null);
-                            DescribeProperties(builder, level + 1, newObj);
+                            if (expandingObjects == null)
+                            {
+                                expandingObjects = new List<object>();
+                            }
+
+                            expandingObjects.Add(obj);
+                            try
+                            {
+                                if (expandingObjects.Any(a => ReferenceEquals(a, newObj)))
+                                {
+                                    builder.Append("Skipped due to reference to an enclosing object" + Environment.NewLine);
+                                }
+                                else
+                                {
+                                    DescribeProperties(builder, level + 1, newObj);
+                                }
+                            }
+                            finally
+                            {
+                                expandingObjects.RemoveAt(expandingObjects.Count - 1);
+                            }
                         }
                     }
                     catch (Exception)
