@@ -15,7 +15,7 @@ namespace Autodesk.Bim360.Support.Services {
         private static readonly ILog LOG = LogManager.GetLogger(typeof(ConsoleTaskService));
 
         private Task currentTask;
-        private readonly CancellationTokenSource cts;
+        private CancellationTokenSource cts;
         private bool insideStop;
         private readonly object insideStopLock = new object();
 
@@ -100,7 +100,9 @@ namespace Autodesk.Bim360.Support.Services {
 
                 base.OnStart(args);
 
-                currentTask = StartTask(cts.Token);
+                if (cts.IsCancellationRequested) cts = new CancellationTokenSource();
+                var ct = cts.Token;
+                currentTask = StartTask(ct);
 
                 // Exactly one of the three continuations runs, chosen by the task's final state.
                 currentTask.ContinueWith(x => {
@@ -111,9 +113,9 @@ namespace Autodesk.Bim360.Support.Services {
                     TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.Current);
                 currentTask.ContinueWith(x => {
                         LOG.Info("Primary service task has completed");
-                        // Skipped while OnStop is waiting on this task, so the stop sequence is
-                        // not entered twice.
-                        if (IsInsideStop == false) Stop();
+                        // Skipped while OnStop is waiting on this task, or once a stop has
+                        // cancelled it, so the stop sequence is not entered twice.
+                        if (IsInsideStop == false && !ct.IsCancellationRequested) Stop();
                     },
                     CancellationToken.None,
                     TaskContinuationOptions.OnlyOnRanToCompletion, TaskScheduler.Current);
