@@ -50,7 +50,7 @@ namespace BIM360GlueAddinsCommon
             // Only the downloads host and its staging or dev variants pass the check,
             // case-insensitively. The whole host must match, so a lookalike host with extra labels
             // is rejected.
-            const string urlPattern = @"^(downloads)(-staging|-dev|-main-dev)?(.vendor.example)$";
+            const string urlPattern = @"^(downloads)(-staging|-dev|-main-dev)?(\.vendor\.example)$";
             // Relative or malformed addresses fail TryCreate and are rejected before the host
             // test, so inputUrl is never read unset.
             if (!inputUrlIsValid || !Regex.IsMatch(inputUrl.Host, urlPattern, RegexOptions.IgnoreCase))
