@@ -6,6 +6,7 @@ using BIM360GlueAddinsCommon.Utilities;
 using BIM360GlueAddinsCommon.ViewModels;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace BIM360GlueAddinsCommon.Helpers
@@ -249,9 +250,9 @@ namespace BIM360GlueAddinsCommon.Helpers
             BIM360GlueAddinsCommon.ViewModels.FileViewModel latestUpdatedModel = existingModels.First();
             foreach (BIM360GlueAddinsCommon.ViewModels.FileViewModel existingModel in existingModels)
             {
-                // DateGlued is text made in GetLatestModels; parsing uses the current culture, so
-                // that format must read back under it or this throws.
-                DateTime gluedDate = Convert.ToDateTime(existingModel.DateGlued);
+                // DateGlued is text made in GetLatestModels; parsing uses that exact format under
+                // the invariant culture, so it must match it or this throws.
+                DateTime gluedDate = DateTime.ParseExact(existingModel.DateGlued, "MM/dd/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                 if ((DateTime.Compare(gluedDate, latestGluedDate) > 0))
                 {
                     latestGluedDate = gluedDate;
@@ -286,7 +287,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                     info.OriginalName = model.Name;
                     // CreatedDate and IsFolder are read without a null check; a missing value
                     // throws and goes to the handler below.
-                    info.DateGlued = model.CreatedDate.Value.ToString("MM/dd/yyyy hh:mm tt");
+                    info.DateGlued = model.CreatedDate.Value.ToString("MM/dd/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                     info.ModelExtension = model.Extension;
                     info.ModelId = model.ID;
                     string folderId = model.ParentId;
