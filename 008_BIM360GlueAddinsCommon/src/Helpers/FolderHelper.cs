@@ -291,8 +291,8 @@ namespace BIM360GlueAddinsCommon.Helpers
         }
 
         /// <summary>
-        /// Returns children only when exactly one of the two lists has matches. If both lists
-        /// match, for example under a root shared by both, an empty list comes back.
+        /// Returns the children found in either list. If both lists match, for example under a
+        /// root shared by both, the matches of both are combined without duplicates.
         /// </summary>
         public static IEnumerable<Folder> GetFoldersByParent(string parentId)
         {
@@ -319,7 +319,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                 return singleModelFolders;
             }
 
-            return new List<Folder>();
+            return singleModelFolders.Union(mergedModelFolders).ToList();
         }
 
         /// <summary>
@@ -338,8 +338,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             var current = GetFolderById(parentId, isSingleModelFolder);
 
             // On a miss, clears the chosen list so that GetFolderById refetches it once before
-            // trying again. If the second lookup also misses, current stays null when the view
-            // model is built.
+            // trying again. If the second lookup also misses, the path ends there.
             if (current == null)
             {
                 if (isSingleModelFolder)
@@ -352,6 +351,10 @@ namespace BIM360GlueAddinsCommon.Helpers
                 }
 
                 current = GetFolderById(parentId, isSingleModelFolder);
+                if (current == null)
+                {
+                    return folders;
+                }
             }
 
             folders.Add(new FolderViewModel(current));
