@@ -39,6 +39,10 @@ namespace BIM360GlueAddinsCommon.Utilities
                 {
                     index = serviceException.Message.IndexOf(':', index);
                 }
+                else
+                {
+                    index = -1;
+                }
                 int indexEnd = -1;
                 if (serviceException.Message.Contains("\n"))
                 {
@@ -57,7 +61,7 @@ namespace BIM360GlueAddinsCommon.Utilities
                         // "bad input".
                         index = index + 2;
                     }
-                    message = serviceException.Message.Substring(index, indexEnd - index);
+                    message = index <= indexEnd ? serviceException.Message.Substring(index, indexEnd - index) : message;
                 }
             }
             else
@@ -88,7 +92,7 @@ namespace BIM360GlueAddinsCommon.Utilities
             index = serviceException.Message.IndexOf(':', index);
             int indexEnd = serviceException.Message.IndexOf("\n");
             string message = serviceException.Message;
-            if (index != -1 && indexEnd != -1)
+            if (index != -1 && indexEnd != -1 && index + 2 <= indexEnd)
             {
                 index = index + 2;
                 message = serviceException.Message.Substring(index, indexEnd - index);
