@@ -145,12 +145,12 @@ namespace BIM360GlueAddinsCommon.Views
         ///</summary>
         private void CheckBox_Unchecked(object sender, RoutedEventArgs e)
         {
-            // Uses the grid's current item rather than the sender's row. The change is recorded
-            // only when the clicked row is also the current one.
-            if (CControlGrid.CurrentItem != null 
-                && _checkedClashes.Contains(CControlGrid.CurrentItem as ClashViewModel))
+            // Uses the clash bound to the sender's row.
+            ClashViewModel clash = ((FrameworkElement)sender).DataContext as ClashViewModel;
+            if (clash != null 
+                && _checkedClashes.Contains(clash))
             {
-                _checkedClashes.Remove(CControlGrid.CurrentItem as ClashViewModel);
+                _checkedClashes.Remove(clash);
             }
         }
         
@@ -159,10 +159,11 @@ namespace BIM360GlueAddinsCommon.Views
         ///</summary>
         private void CheckBox_Checked(object sender, RoutedEventArgs e)
         {
-            if (CControlGrid.CurrentItem != null 
-                && !_checkedClashes.Contains(CControlGrid.CurrentItem as ClashViewModel))
+            ClashViewModel clash = ((FrameworkElement)sender).DataContext as ClashViewModel;
+            if (clash != null 
+                && !_checkedClashes.Contains(clash))
             {
-                _checkedClashes.Add(CControlGrid.CurrentItem as ClashViewModel);
+                _checkedClashes.Add(clash);
             }
         }
 
@@ -256,6 +257,8 @@ namespace BIM360GlueAddinsCommon.Views
             // Empty values go last in both directions.
             if (!string.IsNullOrEmpty(xName) && string.IsNullOrEmpty(yName))
                 return -direction;
+            if (string.IsNullOrEmpty(xName) && string.IsNullOrEmpty(yName))
+                return 0;
 
             // First case : format of clash is "CLASH00X"
             if (xName.ToUpper().StartsWith("CLASH") && yName.ToUpper().StartsWith("CLASH"))
@@ -300,6 +303,8 @@ namespace BIM360GlueAddinsCommon.Views
                 return direction;
             if (!string.IsNullOrEmpty(xMagnitude) && string.IsNullOrEmpty(yMagnitude))
                 return -direction;
+            if (string.IsNullOrEmpty(xMagnitude) && string.IsNullOrEmpty(yMagnitude))
+                return 0;
 
             // Computing
             string[] xMagSplitted = xMagnitude.Split(' ');
@@ -339,8 +344,14 @@ namespace BIM360GlueAddinsCommon.Views
                 return -direction;
 
             //Status should be one of the clash states
-            int xStatusEnum = (int)System.Enum.Parse(typeof(ClashStatus), xStatus);
-            int yStatusEnum = (int)System.Enum.Parse(typeof(ClashStatus), yStatus);
+            // Unknown or empty statuses go after known ones and compare equal to each other.
+            ClashStatus xParsed, yParsed;
+            bool xKnown = System.Enum.TryParse(xStatus, out xParsed);
+            bool yKnown = System.Enum.TryParse(yStatus, out yParsed);
+            if (!xKnown || !yKnown)
+                return (xKnown == yKnown) ? 0 : (xKnown ? -direction : direction);
+            int xStatusEnum = (int)xParsed;
+            int yStatusEnum = (int)yParsed;
 
             //Sort by the enum value of the status
             return xStatusEnum.CompareTo(yStatusEnum) * direction;
