@@ -101,7 +101,15 @@ namespace BIM360GlueAddinsCommon.Views
             // Fetches the projects on a worker thread so the blocking REST call does not freeze
             // the UI. If the projects are already cached, the nodes are rebuilt straight from the
             // cache.
-            Task.Factory.StartNew(() => { GetRecentProjectsAsync(); });
+            Task.Factory.StartNew(() => { GetRecentProjectsAsync(); }).ContinueWith(t =>
+            {
+                Exception error = t.Exception.GetBaseException();
+                Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    Cursor = null;
+                    GlueMessageBox.Show2(error.Message, Properties.Resources.Bim360Glue);
+                }));
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void GetRecentProjectsAsync()
