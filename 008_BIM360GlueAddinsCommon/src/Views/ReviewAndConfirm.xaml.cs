@@ -391,9 +391,9 @@ namespace BIM360GlueAddinsCommon.Views
             ProjectHelper.ProjectsPerSelectedHost = new ObservableCollection<ProjectViewModel>();
             try
             {
-                // Blocks on the asynchronous call with Result, so the UI thread waits until the
+                // Blocks on the asynchronous call with GetAwaiter().GetResult(), so the UI thread waits until the
                 // project list arrives; a failed task surfaces as an exception handled below.
-                var projects = RestUtility.GetAllProjectsPerUser(ProjectSortType.name_asc, PluginData.CurrentAccount.ID, "", "", false, false).Result;
+                var projects = RestUtility.GetAllProjectsPerUser(ProjectSortType.name_asc, PluginData.CurrentAccount.ID, "", "", false, false).GetAwaiter().GetResult();
 
                 var projectsTemp = new ObservableCollection<ProjectViewModel>();
 
