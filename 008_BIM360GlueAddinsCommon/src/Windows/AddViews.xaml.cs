@@ -61,8 +61,8 @@ namespace BIM360GlueAddinsCommon.Windows
         public AddViews(PluginFormsContainerVM container, List<FileViewModel> modelsToReview)
         {
             _containerVM = container;
-            // Clears ticks left from a previous opening of this dialog; it reaches top-level
-            // entries and their direct children only.
+            // Clears ticks left from a previous opening of this dialog; it reaches entries at
+            // every depth.
             SetCheckedQueueFalse(_containerVM);
             // A folder counts as queued only when every direct child is already queued, so a
             // folder with no children stays queued. This and the reset above run before FillViews
@@ -123,8 +123,8 @@ namespace BIM360GlueAddinsCommon.Windows
             // If item is a FolderViewModel, traverse its children as well.
             if (item is FolderViewModel)
             {
-                // Recursion reaches every depth here, unlike the reset and folder-status passes in
-                // the constructor, which stop at direct children.
+                // Recursion reaches every depth here, unlike the folder-status pass in
+                // the constructor, which stops at direct children.
                 foreach (FileViewModelBase childItem in (item as FolderViewModel).Children)
                 {
                     AddCheckedItemToList(childItem);
@@ -202,13 +202,25 @@ namespace BIM360GlueAddinsCommon.Windows
                 viewVM.CheckedQueue = false;
                 if (viewVM is FolderViewModel)
                 {
-                    foreach (var childVM in (viewVM as FolderViewModel).Children)
+                    foreach (FileViewModelBase childVM in (viewVM as FolderViewModel).Children)
                     {
-                        childVM.CheckedQueue = false;
+                        ResetCheckedQueue(childVM);
                     }
                 }
             }
 
+        }
+
+        private void ResetCheckedQueue(FileViewModelBase item)
+        {
+            item.CheckedQueue = false;
+            if (item is FolderViewModel)
+            {
+                foreach (FileViewModelBase childItem in (item as FolderViewModel).Children)
+                {
+                    ResetCheckedQueue(childItem);
+                }
+            }
         }
 
         /// <summary>
