@@ -140,10 +140,10 @@ namespace BIM360GlueAddinsCommon.Windows
                 Progress.SetValue(ProgressBar.IsIndeterminateProperty, isIndeteminate);
             }), null);
 
-            // Indeterminate mode, even when turned off, also disables cancelling.
+            // Indeterminate mode also disables cancelling; leaving it re-enables cancelling unless already canceled.
             Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, new System.Threading.SendOrPostCallback(delegate
             {
-                CancelButton.SetValue(UIElement.IsEnabledProperty, false);
+                CancelButton.SetValue(UIElement.IsEnabledProperty, !isIndeteminate && !canceled);
             }), null);
         }
 
