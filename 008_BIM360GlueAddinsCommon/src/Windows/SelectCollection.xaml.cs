@@ -303,7 +303,7 @@ namespace BIM360GlueAddinsCommon.Windows
 			try
 			{
 				//call webmethod to create a new folder
-				Folder addedFolder = FolderHelper.AddNewFolder(folderName, _selectedFolder.Id);
+				Folder addedFolder = FolderHelper.AddNewFolder(folderName, _parentFolder.Folder.Id);
 				// A returned folder without an id is treated as a failed create: the placeholder
 				// is dropped and no new node is added.
 				if (addedFolder.Id != null)
