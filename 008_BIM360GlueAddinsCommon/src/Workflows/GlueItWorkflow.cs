@@ -49,7 +49,8 @@ namespace BIM360GlueAddinsCommon.Workflows
             // refreshed file views.
             UpdateFileViewsCollection();
 
-            if (FormsContainerVM.LoadControls() && PluginData.IsSessionClosedOrTimedOut)
+            FormsContainerVM.LoadControls();
+            if (PluginData.IsSessionClosedOrTimedOut)
             {
                 PluginData.IsLogin = false;
                 PluginData.IsSessionClosedOrTimedOut = false;
