@@ -55,12 +55,21 @@ namespace BIM360GlueAutoCADAddin.Commands
             // 1. Initialize
             Initialize();
 
-            // 2. Login process
-            if (!base.GlueExecute(parameter))
-                return false;
+            try
+            {
+                // 2. Login process
+                if (!base.GlueExecute(parameter))
+                    return false;
 
-            // 3. Upload user defined view to GLUE
-            LoadPluginFormsContainer(AutoCADUtility.GetUploadFile());
+                // 3. Upload user defined view to GLUE
+                LoadPluginFormsContainer(AutoCADUtility.GetUploadFile());
+            }
+            finally
+            {
+                pb.AboutToBeginPublishing -= new AboutToBeginPublishingEventHandler(OnAboutToBeginPublishing);
+                pb.BeginEntity -= new BeginEntityEventHandler(OnBeginEntity);
+                pb.BeginSheet -= new BeginSheetEventHandler(OnBeginSheet);
+            }
 
             return true;
         }
