@@ -216,6 +216,7 @@ namespace BIM360GlueAutoCADAddin.Commands
             // ObjectModified again.
             acCurDb.ObjectModified -= acCurDb_ObjectModified;
             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.DocumentToBeActivated -= new DocumentCollectionEventHandler(DocumentManager_DocumentToBeActivated);
+            currentPinpointedDoc.BeginDocumentClose -= new DocumentBeginCloseEventHandler(acDoc_BeginDocumentClose);
             //Show all model elements if any 
             ShowAllModelElements();
             // empty the entity lists again
@@ -320,6 +321,8 @@ namespace BIM360GlueAutoCADAddin.Commands
                     {
                         foreach (var item in redClashedEntitiesBackupList)
                         {
+                            try
+                            {
                             // Ids are kept as OldIdPtr values, so they are valid only while this
                             // database stays open in the session.
                             ObjectId modelElementobjectId = new ObjectId(item.Key);
@@ -338,6 +341,11 @@ namespace BIM360GlueAutoCADAddin.Commands
                                     }
                                 }
                             }
+                            }
+                            catch (System.Exception ex)
+                            {
+                                EventSourceHelper.WriteLog(ex.Message);
+                            }
                         }
                     }
                     // Setting the color for Green clashed Elements
@@ -345,6 +353,8 @@ namespace BIM360GlueAutoCADAddin.Commands
                     {
                         foreach (var item in greenClashedEntitiesBackupList)
                         {
+                            try
+                            {
                             ObjectId modelElementobjectId = new ObjectId(item.Key);
                             DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
                             if (modelElementObj != null)
@@ -360,6 +370,11 @@ namespace BIM360GlueAutoCADAddin.Commands
                                         hiddenModelElementsList.Add(modelElementobjectId.OldIdPtr);
                                     }
                                 }
+                            }
+                            }
+                            catch (System.Exception ex)
+                            {
+                                EventSourceHelper.WriteLog(ex.Message);
                             }
                         }
                     }
