@@ -185,16 +185,22 @@ namespace BIM360GlueAutoCADAddin
     }
 
     /// <summary>
-    /// This method is also called again after workspace switches and QUICKCUI. Each call adds
-    /// another SystemVariableChanged and CommandEnded subscription before the duplicate-tab check
-    /// returns. It needs an active document, or the CommandEnded hookup throws.
+    /// This method is also called again after workspace switches and QUICKCUI. Each call keeps a
+    /// single SystemVariableChanged and CommandEnded subscription before the duplicate-tab check
+    /// returns. CommandEnded is hooked only when there is an active document.
     /// </summary>
     [CommandMethod("addHorizontalRibbon")]
     [CommandMethod("SHOWBIM360")]
     public void createRibbon()
     {
+      AutoCAD.Application.SystemVariableChanged -= Application_SystemVariableChanged;
       AutoCAD.Application.SystemVariableChanged += Application_SystemVariableChanged;
-      AutoCAD.Application.DocumentManager.MdiActiveDocument.CommandEnded += MdiActiveDocument_CommandEnded;
+      var activeDocument = AutoCAD.Application.DocumentManager.MdiActiveDocument;
+      if (activeDocument != null)
+      {
+        activeDocument.CommandEnded -= MdiActiveDocument_CommandEnded;
+        activeDocument.CommandEnded += MdiActiveDocument_CommandEnded;
+      }
       var autoCADRibbon = ComponentManager.Ribbon;
       if (autoCADRibbon != null)
       {
@@ -273,9 +279,9 @@ namespace BIM360GlueAutoCADAddin
         }
         foreach (ObjectId objID in btr)
         {
-          // Entities on locked layers will fail to open ForWrite here, even though the selection
+          // Entities on locked layers are force-opened ForWrite here, since the selection
           // options accept them.
-          var oEntity = tr.GetObject(objID, OpenMode.ForWrite, false) as Entity;
+          var oEntity = tr.GetObject(objID, OpenMode.ForWrite, false, true) as Entity;
           if (oEntity != null)
           {
             oEntity.Visible = false;
@@ -284,7 +290,7 @@ namespace BIM360GlueAutoCADAddin
         var oSelectedIds = result.Value.GetObjectIds();
         foreach (var oSelectedId in oSelectedIds)
         {
-          var oSelectedEntity = tr.GetObject(oSelectedId, OpenMode.ForWrite, false) as Entity;
+          var oSelectedEntity = tr.GetObject(oSelectedId, OpenMode.ForWrite, false, true) as Entity;
           if (oSelectedEntity != null)
           {
             oSelectedEntity.Visible = true;
@@ -485,9 +491,11 @@ namespace BIM360GlueAutoCADAddin
           index = index + 2;
         }
 
-        // If the newline comes before the start index, the length is negative and Substring
-        // throws.
-        message = serviceException.Message.Substring(index, endIndex - index);
+        // If the newline comes before the start index, the whole message is shown.
+        if (endIndex >= index)
+        {
+          message = serviceException.Message.Substring(index, endIndex - index);
+        }
       }
 
       GlueMessageBox.Show2(message, Resources.Bim360Glue);

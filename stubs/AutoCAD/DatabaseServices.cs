@@ -243,6 +243,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public DBObject GetObject(ObjectId id, OpenMode mode)
         {
+            return GetObject(id, mode, false, false);
+        }
+
+        /// <summary>Layers are not locked in this stand-in, so forceOpenOnLockedLayer changes nothing.</summary>
+        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer)
+        {
             if (ended)
             {
                 throw new AcException("eNoActiveTransactions");
@@ -252,7 +258,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             {
                 throw new AcException("eNullObjectId");
             }
-            if (o.IsErased)
+            if (o.IsErased && !openErased)
             {
                 throw new AcException("eWasErased");
             }
