@@ -44,7 +44,7 @@ namespace BIM360GlueAutoCADAddin.Utilities
                 // instead of showing the message below.
                 Directory.CreateDirectory(cachePath);
             }
-            string fileNameWithoutExtension = System.IO.Path.GetFileNameWithoutExtension(uploadFile.Name);
+            string fileNameWithoutExtension = uploadFile.Name;
             convertedFilePath = cachePath + "\\" + fileNameWithoutExtension + uploadFile.ExportFormat;
             try
             {
@@ -90,7 +90,7 @@ namespace BIM360GlueAutoCADAddin.Utilities
             int exceptionNameTerminatorIndex = serviceException.Message.IndexOf("\n");
             string serviceMessage = serviceException.Message;
 
-            if (exceptionNameIndex != -1 && exceptionNameTerminatorIndex != -1)
+            if (exceptionNameIndex != -1 && exceptionNameTerminatorIndex >= exceptionNameIndex + 2)
             {
                 exceptionNameIndex += 2;
                 string exceptionName = serviceException.Message.Substring(exceptionNameIndex, exceptionNameTerminatorIndex - exceptionNameIndex);
