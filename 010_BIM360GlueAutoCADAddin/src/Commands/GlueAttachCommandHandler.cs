@@ -74,23 +74,21 @@ namespace BIM360GlueAutoCADAddin.Commands
 
             foreach (var model in PluginData.ModelsToLoad)
             {
-                if (model.IsMerged)
-                {
-                    // Blocks until the definition arrives. Guid.Parse and this call sit outside
-                    // the try, so their exceptions skip the message box and leave ModelsToLoad
-                    // uncleared.
-                    NavisworksFileProtocolHandler.MergeModel =
-                        RestUtility.GetAggregateModelDefinition(
-                            Guid.Parse(model.ID), 
-                            Guid.Parse(model.VersionId)).Result;
-                }
-                else
-                {
-                    NavisworksFileProtocolHandler.LoadingModel = model;
-                }
-
                 try
                 {
+                    if (model.IsMerged)
+                    {
+                        // Blocks until the definition arrives.
+                        NavisworksFileProtocolHandler.MergeModel =
+                            RestUtility.GetAggregateModelDefinition(
+                                Guid.Parse(model.ID), 
+                                Guid.Parse(model.VersionId)).GetAwaiter().GetResult();
+                    }
+                    else
+                    {
+                        NavisworksFileProtocolHandler.LoadingModel = model;
+                    }
+
                     var uri = Bim360UriHelper.ConstructBim360Uri(model.Name + model.Extension);
                     var doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 
