@@ -287,7 +287,7 @@ namespace BIM360GlueAutoCADAddin
                     // second pass then makes just the selected ones visible again, which isolates
                     // them. The order matters, because showing first would be undone by the hide
                     // pass.
-                    Entity ent = tr.GetObject(entId, OpenMode.ForWrite) as Entity;
+                    Entity ent = tr.GetObject(entId, OpenMode.ForWrite, false, true) as Entity;
 
                     if (null == ent)
                     {
@@ -302,8 +302,8 @@ namespace BIM360GlueAutoCADAddin
                 foreach (ObjectId entId in selectionResult.Value.GetObjectIds())
                 {
                     // Entities on locked layers can be selected, because the selection options
-                    // allow them, but opening them for write may still fail.
-                    Entity ent = tr.GetObject(entId, OpenMode.ForWrite) as Entity;
+                    // allow them, so they are opened for write even on locked layers.
+                    Entity ent = tr.GetObject(entId, OpenMode.ForWrite, false, true) as Entity;
 
                     if (null == ent)
                     {
