@@ -82,7 +82,7 @@ namespace BIM360GlueAutoCADAddin.Utilities
             num = serviceException.Message.IndexOf(':', num);
             int num2 = serviceException.Message.IndexOf("\n");
             _ = serviceException.Message;
-            if (num != -1 && num2 != -1)
+            if (num != -1 && num2 != -1 && num2 >= num + 2)
             {
                 num += 2;
                 serviceException.Message.Substring(num, num2 - num);
