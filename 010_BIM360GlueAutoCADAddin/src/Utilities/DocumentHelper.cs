@@ -371,8 +371,8 @@ namespace BIM360GlueAutoCADAddin.Utilities
                 GluePinPointCommandHandler.greenClashedEntitiesBackupList.Remove(objectPointer);
             }
             // Key form is the database FingerprintGuid followed by the handle in uppercase
-            // hexadecimal.
-            string fingerPrint = e.DBObject.Database.FingerprintGuid + e.DBObject.Id.Handle.Value.ToString("X");
+            // hexadecimal within square brackets.
+            string fingerPrint = e.DBObject.Database.FingerprintGuid + "[" + e.DBObject.Id.Handle.Value.ToString("X") + "]";
             if (PinPointHelper.PinpointReportClashesHash.ContainsKey(fingerPrint))
             {
                 PinPointHelper.PinpointReportClashesHash.Remove(fingerPrint);
