@@ -54,9 +54,11 @@ namespace BIM360RevitAddin.Application
             //Set the active shared parameters file to our file and open it
             string sharedParameterFileOld = string.Empty;
             sharedParameterFileOld = m_revit.Application.SharedParametersFilename;
-            // The user's shared parameters file is swapped out temporarily. An early return or an
-            // exception below leaves it pointing at this file.
+            // The user's shared parameters file is swapped out temporarily and restored when the
+            // method exits.
             m_revit.Application.SharedParametersFilename = sharedParameterFile;
+            try
+            {
             DefinitionFile defFile = m_revit.Application.OpenSharedParameterFile();
             if (defFile == null)
             {
@@ -98,10 +100,13 @@ namespace BIM360RevitAddin.Application
             //Bind the new parameter to the active document
             bool result = m_revit.ActiveUIDocument.Document.ParameterBindings.Insert(defParameter, instanceBinding);
             
-            //Set the back to the orignial
-            m_revit.Application.SharedParametersFilename = sharedParameterFileOld;
-
             return result;
+            }
+            finally
+            {
+                //Set the back to the orignial
+                m_revit.Application.SharedParametersFilename = sharedParameterFileOld;
+            }
         }
 
         /// <summary>
