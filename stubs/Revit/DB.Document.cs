@@ -237,6 +237,8 @@ namespace Autodesk.Revit.DB
             return status;
         }
 
+        public TransactionStatus GetStatus() { return status; }
+
         public TransactionStatus Commit()
         {
             EnsureStarted();

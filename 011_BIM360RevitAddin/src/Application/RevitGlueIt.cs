@@ -331,6 +331,8 @@ namespace BIM360RevitAddin.Application
             
             // The export runs inside a transaction. A failed export is rolled back, so any changes
             // it made do not persist.
+            try
+            {
             if (_t.Start("ExportDWF") == TransactionStatus.Started)
             {
                 if (doc.Export(exportFolder, tempExportName, views, options))
@@ -346,6 +348,13 @@ namespace BIM360RevitAddin.Application
                     fm.DeleteFileIfExists(exportFilePath);
                 }              
             }
+            }
+            finally
+            {
+            if (_t.GetStatus() == TransactionStatus.Started)
+            {
+                _t.RollBack();
+            }
 
             // The original location is always restored after the attempt, whether the export
             // succeeded or not.
@@ -353,6 +362,8 @@ namespace BIM360RevitAddin.Application
             {
                 //Set back the original location in case of dwf
                 RecoverSharedCoordinates(doc, _t, originalLoc, locationName);
+            }
+            _t.Dispose();
             }
 
             return bSuccessful;
@@ -371,9 +382,9 @@ namespace BIM360RevitAddin.Application
                     // the original name.
                     Autodesk.Revit.DB.ElementId id = doc.ActiveProjectLocation.Id;
                     doc.ActiveProjectLocation = originalLoc;
+                    doc.Delete(id);
                     doc.ActiveProjectLocation.Name = locationName;
                     this.ResetSharedCoordinates();
-                    doc.Delete(id);
                     transaction.Commit();
                 }
                 else
