@@ -81,7 +81,7 @@ namespace BIM360RevitAddin
             firstIndex = serviceException.Message.IndexOf(':', firstIndex);
             int lastIndex = serviceException.Message.IndexOf("\n");
             string message = serviceException.Message;
-            if(firstIndex != -1 && lastIndex != -1)
+            if(firstIndex != -1 && lastIndex >= firstIndex + 2)
             {
                 firstIndex += 2;
                 message = serviceException.Message.Substring(firstIndex, lastIndex - firstIndex);
@@ -100,7 +100,7 @@ namespace BIM360RevitAddin
             firstIndex = serviceException.Message.IndexOf(':', firstIndex);
             int lastIndex = serviceException.Message.IndexOf("\n");
             string message = serviceException.Message;
-            if(firstIndex != -1 && lastIndex != -1)
+            if(firstIndex != -1 && lastIndex >= firstIndex + 2)
             {
                 firstIndex += 2;
                 message = serviceException.Message.Substring(firstIndex, lastIndex - firstIndex);
@@ -205,7 +205,7 @@ namespace BIM360RevitAddin
        
         public static void HandleServiceException(Exception serviceException)
         {
-            int firstIndex = serviceException.Message.IndexOf("-->") + 4;
+            int firstIndex = serviceException.Message.Contains("-->") ? serviceException.Message.IndexOf("-->") + 4 : 0;
             if (serviceException.Message.Contains(":"))
             {
                 firstIndex = serviceException.Message.IndexOf(':', firstIndex);
@@ -226,7 +226,7 @@ namespace BIM360RevitAddin
                 {
                     firstIndex += 2;
                 }
-                message = serviceException.Message.Substring(firstIndex, lastIndex - firstIndex);
+                message = firstIndex <= lastIndex ? serviceException.Message.Substring(firstIndex, lastIndex - firstIndex) : message;
             }
             GlueMessageBox.Show2(message, ResourceString.BIM360_Caption);
         }
