@@ -238,10 +238,10 @@ namespace BIM360RevitAddin
                     {
                         try
                         {
-                            var dateGlued = Convert.ToDateTime(dateGluedString);
+                            var dateGlued = DateTime.ParseExact(dateGluedString, "MM/dd/yyyy hh:mm tt", System.Globalization.CultureInfo.InvariantCulture);
                             // A 12-hour format with AM/PM; an unparsable date becomes an empty
                             // string, and an empty source value leaves DateGlued unset.
-                            viewData.DateGlued = dateGlued.ToString("MM/dd/yyyy hh:mm tt");
+                            viewData.DateGlued = dateGlued.ToString("MM/dd/yyyy hh:mm tt", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         catch
                         {
