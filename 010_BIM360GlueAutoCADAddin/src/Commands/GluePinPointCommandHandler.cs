@@ -211,6 +211,7 @@ namespace BIM360GlueAutoCADAddin.Commands
             // not tracking was started.
             currentPinpointedDoc.Database.ObjectModified -= acCurDb_ObjectModified;
             Application.DocumentManager.DocumentToBeActivated -= DocumentManager_DocumentToBeActivated;
+            currentPinpointedDoc.BeginDocumentClose -= acDoc_BeginDocumentClose;
 
             ShowAllModelElements();
 
