@@ -43,8 +43,8 @@ namespace BIM360GlueAutoCADAddin.Utilities
             {
                 Directory.CreateDirectory(cachePath);
             }
-            string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(uploadFile.Name);
-            // For example, "Plan.dwg" with ExportFormat ".dwg" becomes "<cache>\Plan.dwg",
+            string fileNameWithoutExtension = uploadFile.Name;
+            // For example, "Plan" with ExportFormat ".dwg" becomes "<cache>\Plan.dwg",
             // overwriting any earlier copy of that name.
             path = cachePath + "\\" + fileNameWithoutExtension + uploadFile.ExportFormat;
             try
