@@ -423,6 +423,10 @@ namespace BIM360GlueAutoCADAddin
                 // on short messages.
                 firstChar = serviceException.Message.IndexOf(':', Math.Min(firstChar, serviceException.Message.Length));
             }
+            else
+            {
+                firstChar = -1;
+            }
             int lastChar = -1;
             if (serviceException.Message.Contains("\n"))
             {
@@ -434,8 +438,8 @@ namespace BIM360GlueAutoCADAddin
             }
 
             string userFriendlyMessage = serviceException.Message;
-            // If no colon follows the start point, the index becomes -1 and the whole message is
-            // shown.
+            // If no colon follows the start point, or there is no colon, the index is -1 and the
+            // whole message is shown.
             if (firstChar != -1 && lastChar != -1)
             {
                 if (serviceException.Message.Contains(":"))
