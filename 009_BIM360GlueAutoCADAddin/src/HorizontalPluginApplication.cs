@@ -471,6 +471,10 @@ namespace BIM360GlueAutoCADAddin
         // If no ':' follows the start, index becomes -1 and the whole message is shown.
         index = serviceException.Message.IndexOf(':', index);
       }
+      else
+      {
+        index = -1;
+      }
 
       var endIndex = -1;
       if (serviceException.Message.Contains("\n"))
