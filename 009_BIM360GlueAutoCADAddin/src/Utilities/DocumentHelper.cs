@@ -530,7 +530,7 @@ namespace BIM360GlueAutoCADAddin.Utilities
                 GluePinPointCommandHandler.greenClashedEntitiesBackupList.Remove(oldIDPtr);
             }
             //remove this encoded fingerprint from the hashtable
-            string fingerprint = e.DBObject.Database.FingerprintGuid + e.DBObject.Id.Handle.Value.ToString("X");
+            string fingerprint = e.DBObject.Database.FingerprintGuid + "[" + e.DBObject.Id.Handle.Value.ToString("X") + "]";
             if (PinPointHelper.PinpointReportClashesHash.ContainsKey(fingerprint))
             {
                 PinPointHelper.PinpointReportClashesHash.Remove(fingerprint);
