@@ -172,9 +172,24 @@ namespace BackEnd.Tests
             var name = "Collection " + Guid.NewGuid().ToString("N");
             var added = FolderHelper.AddNewFolder(name, root.Id);
             Assert.Contains(FolderHelper.GetFoldersByParent(root.Id, true), f => f.Name == name && f.Id == added.Id);
+            // The top level has folders of both lists: both roots are listed.
+            Assert.Equal(new[] { "Merged Models", "Models" }, FolderHelper.GetFoldersByParent(string.Empty).Select(f => f.Name).OrderBy(n => n));
 
             // A name already taken in that collection is refused: no folder comes back.
             Assert.Equal(string.Empty, FolderHelper.AddNewFolder(name, root.Id).Id);
+        }
+
+        [Fact]
+        public void ServiceErrors_ShowTheTextAfterTheMarker_OrTheWholeMessage()
+        {
+            var fault = new Exception("Server was unable to process request. ---> Glue.SessionException: Session expired\n   at Service.Call()");
+            Assert.Equal("Session expired", Utility.GetErrorMessage(fault));
+            Assert.True(Utility.IsSessionException(fault));
+
+            Assert.Equal("Connection refused", Utility.GetErrorMessage(new Exception("Connection refused")));
+            var newlineFirst = new Exception("Request failed\nReason: bad input");
+            Assert.Equal(newlineFirst.Message, Utility.GetErrorMessage(newlineFirst));
+            Assert.False(Utility.IsSessionException(newlineFirst));
         }
 
         [Fact]

@@ -76,6 +76,28 @@ namespace BackEnd.Tests
             }
         }
 
+        private class Node
+        {
+            public Node Next { get; set; }
+        }
+
+        private class NodeException : Exception
+        {
+            public Node Node { get; set; }
+        }
+
+        [Fact]
+        public void DescribedExceptionStopsAtAnObjectThatRefersBackToAnEnclosingOne()
+        {
+            var first = new Node();
+            first.Next = new Node { Next = first };
+
+            string text = LoggingExceptionRenderer.DescribeException(new NodeException { Node = first });
+
+            Assert.StartsWith("NodeException: ", text);
+            Assert.Contains("Skipped due to reference to an enclosing object", text);
+        }
+
         [Fact]
         public void CompareLevelRanksTheMoreSevereHigher()
         {

@@ -32,6 +32,9 @@ namespace BackEnd.Tests
                 Sorted(new ClashNameComparer(), ListSortDirection.Ascending, clash, index, "CLASH10", "", "CLASH2", "Clash1"));
             Assert.Equal(new[] { "CLASH10", "CLASH2", "Clash1" },
                 Sorted(new ClashNameComparer(), ListSortDirection.Descending, clash, index, "CLASH2", "Clash1", "CLASH10"));
+            // Clashes without an id compare equal to each other.
+            Assert.Equal(new[] { "CLASH1", null, null },
+                Sorted(new ClashNameComparer(), ListSortDirection.Ascending, clash, index, null, "CLASH1", null));
         }
 
         [Fact]
@@ -42,6 +45,8 @@ namespace BackEnd.Tests
 
             Assert.Equal(new[] { "9 mm", "10 mm", "120 mm", "" },
                 Sorted(new MagnitudeComparer(), ListSortDirection.Ascending, clash, magnitude, "120 mm", "", "9 mm", "10 mm"));
+            Assert.Equal(new[] { "9 mm", null, null },
+                Sorted(new MagnitudeComparer(), ListSortDirection.Ascending, clash, magnitude, null, "9 mm", null));
         }
 
         [Fact]
@@ -52,6 +57,9 @@ namespace BackEnd.Tests
 
             Assert.Equal(new[] { "Open", "Ignored", "Closed", "Resolved" },
                 Sorted(new StatusComparer(), ListSortDirection.Ascending, clash, status, "Resolved", "Open", "Closed", "Ignored"));
+            // A status that is no review state goes after the known ones; empty ones go last.
+            Assert.Equal(new[] { "Open", "Closed", "Pending", "", "" },
+                Sorted(new StatusComparer(), ListSortDirection.Ascending, clash, status, "", "Pending", "Closed", "", "Open"));
         }
     }
 }

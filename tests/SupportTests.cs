@@ -50,15 +50,17 @@ namespace BackEnd.Tests
         {
             public readonly ManualResetEventSlim Started = new ManualResetEventSlim();
             public bool CleanedUp;
+            public CancellationToken Token;
 
             protected override Task StartTask(CancellationToken ct)
             {
+                Token = ct;
                 return Task.Run(() =>
                 {
                     Started.Set();
                     ct.WaitHandle.WaitOne();
                     ct.ThrowIfCancellationRequested();
-                });
+                }, ct);
             }
 
             protected override void OnStartup() { }
@@ -74,6 +76,13 @@ namespace BackEnd.Tests
             Assert.True(service.Started.Wait(TimeSpan.FromSeconds(10)));
             service.End();
             Assert.True(service.CleanedUp);
+
+            // Begun again, the task gets a token that the first End did not cancel.
+            service.Started.Reset();
+            service.Begin();
+            Assert.True(service.Started.Wait(TimeSpan.FromSeconds(10)));
+            Assert.False(service.Token.IsCancellationRequested);
+            service.End();
         }
     }
 }
