@@ -63,11 +63,11 @@ namespace BIM360GlueAutoCADAddin.Commands
                 pluginFormsContainer.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
                 if (pluginFormsContainer.ShowDialog().Value)
                 {
-                    string text = AutoCADUtility.SaveFileToAutoCADCacheDirectory(file);
-                    if (!string.IsNullOrEmpty(text))
+                    string tmpFile = AutoCADUtility.SaveFileToAutoCADCacheDirectory(file);
+                    if (!string.IsNullOrEmpty(tmpFile))
                     {
                         // Upload reads the cached copy, not the open drawing.
-                        file.FilePath = text;
+                        file.FilePath = tmpFile;
                         global::BIM360GlueAddinsCommon.Commands.GlueIt();
                     }
                 }

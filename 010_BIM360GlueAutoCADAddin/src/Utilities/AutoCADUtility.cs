@@ -78,14 +78,13 @@ namespace BIM360GlueAutoCADAddin.Utilities
             bool result = false;
             // Only the "SessionException" text test decides the result; the parsed substring is
             // discarded.
-            int num = serviceException.Message.IndexOf("-->") + 4;
-            num = serviceException.Message.IndexOf(':', num);
-            int num2 = serviceException.Message.IndexOf("\n");
-            _ = serviceException.Message;
-            if (num != -1 && num2 != -1 && num2 >= num + 2)
+            int exceptionNameIndex = serviceException.Message.IndexOf("-->") + 4;
+            exceptionNameIndex = serviceException.Message.IndexOf(':', exceptionNameIndex);
+            int exceptionNameTerminatorIndex = serviceException.Message.IndexOf("\n");
+            if (exceptionNameIndex != -1 && exceptionNameTerminatorIndex != -1 && exceptionNameTerminatorIndex >= exceptionNameIndex + 2)
             {
-                num += 2;
-                serviceException.Message.Substring(num, num2 - num);
+                exceptionNameIndex += 2;
+                serviceException.Message.Substring(exceptionNameIndex, exceptionNameTerminatorIndex - exceptionNameIndex);
             }
             if (serviceException.Message.Contains("SessionException"))
             {

@@ -76,9 +76,9 @@ namespace BIM360GlueAutoCADAddin.Utilities
                 }
                 else if (MergeModel != null)
                 {
-                    string[] array = MergeModel.Models.First((ModelInstance x) => string.Compare(x.Media, filename, StringComparison.OrdinalIgnoreCase) == 0).Media.Replace("bim360://", "").Replace(".nwd", "").Split('/');
-                    Guid id = Guid.Parse(array[2]);
-                    Guid versionId = Guid.Parse(array[3]);
+                    string[] mediaPathParts = MergeModel.Models.First((ModelInstance x) => string.Compare(x.Media, filename, StringComparison.OrdinalIgnoreCase) == 0).Media.Replace("bim360://", "").Replace(".nwd", "").Split('/');
+                    Guid id = Guid.Parse(mediaPathParts[2]);
+                    Guid versionId = Guid.Parse(mediaPathParts[3]);
                     tuple = new Tuple<Guid, Guid>(id, versionId);
                     // Dropping the resolved member lets the next call for another member fall
                     // through to its own entry.
