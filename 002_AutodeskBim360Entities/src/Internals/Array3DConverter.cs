@@ -13,11 +13,6 @@ namespace Autodesk.Bim360.Entities.Internals
     public class Array3DConverter<DerivedType> : JsonConverter
         where DerivedType : Array3D, new()
     {
-        /// <summary>
-        /// This buffer is not used by WriteJson, which builds its own array on each call.
-        /// </summary>
-        private readonly double[] angles = new double[3];
-
         [ExcludeFromCodeCoverage]
         public override bool CanConvert(Type objectType)
         {
