@@ -323,24 +323,24 @@ namespace BIM360GlueAutoCADAddin.Commands
                         {
                             try
                             {
-                            // Ids are kept as OldIdPtr values, so they are valid only while this
-                            // database stays open in the session.
-                            ObjectId modelElementobjectId = new ObjectId(item.Key);
-                            DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
-                            if (modelElementObj != null)
-                            {
-                                if (modelElementObj.IsWriteEnabled)
+                                // Ids are kept as OldIdPtr values, so they are valid only while this
+                                // database stays open in the session.
+                                ObjectId modelElementobjectId = new ObjectId(item.Key);
+                                DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
+                                if (modelElementObj != null)
                                 {
-                                    Entity obj = modelElementObj as Entity;
-                                    if (obj != null)
+                                    if (modelElementObj.IsWriteEnabled)
                                     {
-                                        obj.Color = item.Value;
-                                        obj.Visible = false;
-                                        //Put these model elements in hiddenModelElements List
-                                        hiddenModelElementsList.Add(modelElementobjectId.OldIdPtr);
+                                        Entity obj = modelElementObj as Entity;
+                                        if (obj != null)
+                                        {
+                                            obj.Color = item.Value;
+                                            obj.Visible = false;
+                                            //Put these model elements in hiddenModelElements List
+                                            hiddenModelElementsList.Add(modelElementobjectId.OldIdPtr);
+                                        }
                                     }
                                 }
-                            }
                             }
                             catch (System.Exception ex)
                             {
@@ -355,22 +355,22 @@ namespace BIM360GlueAutoCADAddin.Commands
                         {
                             try
                             {
-                            ObjectId modelElementobjectId = new ObjectId(item.Key);
-                            DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
-                            if (modelElementObj != null)
-                            {
-                                if (modelElementObj.IsWriteEnabled)
+                                ObjectId modelElementobjectId = new ObjectId(item.Key);
+                                DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
+                                if (modelElementObj != null)
                                 {
-                                    Entity obj = modelElementObj as Entity;
-                                    if (obj != null)
+                                    if (modelElementObj.IsWriteEnabled)
                                     {
-                                        obj.Color = item.Value;
-                                        obj.Visible = false;
-                                        //Put these model elements in hiddenModelElements List
-                                        hiddenModelElementsList.Add(modelElementobjectId.OldIdPtr);
+                                        Entity obj = modelElementObj as Entity;
+                                        if (obj != null)
+                                        {
+                                            obj.Color = item.Value;
+                                            obj.Visible = false;
+                                            //Put these model elements in hiddenModelElements List
+                                            hiddenModelElementsList.Add(modelElementobjectId.OldIdPtr);
+                                        }
                                     }
                                 }
-                            }
                             }
                             catch (System.Exception ex)
                             {

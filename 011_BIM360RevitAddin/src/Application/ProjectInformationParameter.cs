@@ -59,48 +59,48 @@ namespace BIM360RevitAddin.Application
             m_revit.Application.SharedParametersFilename = sharedParameterFile;
             try
             {
-            DefinitionFile defFile = m_revit.Application.OpenSharedParameterFile();
-            if (defFile == null)
-            {
-                return false;
-            }
+                DefinitionFile defFile = m_revit.Application.OpenSharedParameterFile();
+                if (defFile == null)
+                {
+                    return false;
+                }
             
-            DefinitionGroups defGroups = defFile.Groups;
-            DefinitionGroup defGroup = null;
+                DefinitionGroups defGroups = defFile.Groups;
+                DefinitionGroup defGroup = null;
 
-            //Getting the parameter group, or creating if it does not exist
-            defGroup = defGroups[this._parameterGroup];
-            if (defGroup == null)
-            {
-                defGroups.Create(this._parameterGroup);
+                //Getting the parameter group, or creating if it does not exist
                 defGroup = defGroups[this._parameterGroup];
-            }
+                if (defGroup == null)
+                {
+                    defGroups.Create(this._parameterGroup);
+                    defGroup = defGroups[this._parameterGroup];
+                }
 
-            Definition defParameter = defGroup.Definitions[this._parameterName];
+                Definition defParameter = defGroup.Definitions[this._parameterName];
 
-            //Getting parameter defution, or creating if it does not exist
-            if (defParameter == null)
-            {
-                ExternalDefinitionCreationOptions defOptions = new ExternalDefinitionCreationOptions(_parameterName, ParameterType.Text );
-                defOptions.GUID = new Guid(this._pramaterId);
-                defGroup.Definitions.Create(defOptions);
-                defParameter = defGroup.Definitions[this._parameterName];
-            }
+                //Getting parameter defution, or creating if it does not exist
+                if (defParameter == null)
+                {
+                    ExternalDefinitionCreationOptions defOptions = new ExternalDefinitionCreationOptions(_parameterName, ParameterType.Text );
+                    defOptions.GUID = new Guid(this._pramaterId);
+                    defGroup.Definitions.Create(defOptions);
+                    defParameter = defGroup.Definitions[this._parameterName];
+                }
             
-            //Assign new parameter to ProjectInformation element of any document
-            BuiltInCategory builtInCat = BuiltInCategory.OST_ProjectInformation;
+                //Assign new parameter to ProjectInformation element of any document
+                BuiltInCategory builtInCat = BuiltInCategory.OST_ProjectInformation;
 
-            CategorySet categorySet = m_revit.Application.Create.NewCategorySet();
-            // The binding covers only the Project Information category.
-            categorySet.Insert(m_revit.ActiveUIDocument.Document.Settings.Categories[builtInCat]);
+                CategorySet categorySet = m_revit.Application.Create.NewCategorySet();
+                // The binding covers only the Project Information category.
+                categorySet.Insert(m_revit.ActiveUIDocument.Document.Settings.Categories[builtInCat]);
 
-            //Sharedparameter must be an InstanceBinding, it is shared by all project
-            InstanceBinding instanceBinding = m_revit.Application.Create.NewInstanceBinding(categorySet);
+                //Sharedparameter must be an InstanceBinding, it is shared by all project
+                InstanceBinding instanceBinding = m_revit.Application.Create.NewInstanceBinding(categorySet);
 
-            //Bind the new parameter to the active document
-            bool result = m_revit.ActiveUIDocument.Document.ParameterBindings.Insert(defParameter, instanceBinding);
+                //Bind the new parameter to the active document
+                bool result = m_revit.ActiveUIDocument.Document.ParameterBindings.Insert(defParameter, instanceBinding);
             
-            return result;
+                return result;
             }
             finally
             {

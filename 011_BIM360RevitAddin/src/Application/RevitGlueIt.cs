@@ -333,37 +333,37 @@ namespace BIM360RevitAddin.Application
             // it made do not persist.
             try
             {
-            if (_t.Start("ExportDWF") == TransactionStatus.Started)
-            {
-                if (doc.Export(exportFolder, tempExportName, views, options))
+                if (_t.Start("ExportDWF") == TransactionStatus.Started)
                 {
-                    _t.Commit();
-                    bSuccessful = true;
-                    exportFilePath = Path.Combine(exportFolder, tempExportName + ".dwf");
+                    if (doc.Export(exportFolder, tempExportName, views, options))
+                    {
+                        _t.Commit();
+                        bSuccessful = true;
+                        exportFilePath = Path.Combine(exportFolder, tempExportName + ".dwf");
+                    }
+                    else
+                    {
+                        _t.RollBack();
+                        GlueMessageBox.Show2(string.Format(ResourceString.Utilities_Message_3D_Mode, viewData.Name), ResourceString.BIM360_Caption);
+                        fm.DeleteFileIfExists(exportFilePath);
+                    }              
                 }
-                else
-                {
-                    _t.RollBack();
-                    GlueMessageBox.Show2(string.Format(ResourceString.Utilities_Message_3D_Mode, viewData.Name), ResourceString.BIM360_Caption);
-                    fm.DeleteFileIfExists(exportFilePath);
-                }              
-            }
             }
             finally
             {
-            if (_t.GetStatus() == TransactionStatus.Started)
-            {
-                _t.RollBack();
-            }
+                if (_t.GetStatus() == TransactionStatus.Started)
+                {
+                    _t.RollBack();
+                }
 
-            // The original location is always restored after the attempt, whether the export
-            // succeeded or not.
-            if (Options.CoordinatesIndex == 0)
-            {
-                //Set back the original location in case of dwf
-                RecoverSharedCoordinates(doc, _t, originalLoc, locationName);
-            }
-            _t.Dispose();
+                // The original location is always restored after the attempt, whether the export
+                // succeeded or not.
+                if (Options.CoordinatesIndex == 0)
+                {
+                    //Set back the original location in case of dwf
+                    RecoverSharedCoordinates(doc, _t, originalLoc, locationName);
+                }
+                _t.Dispose();
             }
 
             return bSuccessful;
