@@ -199,14 +199,7 @@ namespace BIM360GlueAddinsCommon.Windows
         {
             foreach (var viewVM in containerVM.AllFileViews)
             {
-                viewVM.CheckedQueue = false;
-                if (viewVM is FolderViewModel)
-                {
-                    foreach (FileViewModelBase childVM in (viewVM as FolderViewModel).Children)
-                    {
-                        ResetCheckedQueue(childVM);
-                    }
-                }
+                ResetCheckedQueue(viewVM);
             }
 
         }
