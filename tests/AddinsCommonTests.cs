@@ -120,6 +120,8 @@ namespace BackEnd.Tests
             Assert.True(AccountHelper.LoginForSingleSignInToCompany(new Host { Id = Host }, "demo"));
             Assert.True(PluginData.IsLogin && PluginData.IsGlueLogin);
             Assert.Equal("Demo", PluginData.CurrentAccount.FirstName);
+            // The demo user is a plain user of the company, not an administrator.
+            Assert.False(PluginData.CurrentAccount.IsAdmin);
             Assert.Equal(Host, StorageManager.GetHost());
 
             var client = PluginData.CreateClient();

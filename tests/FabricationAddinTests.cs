@@ -50,6 +50,10 @@ namespace BackEnd.Tests
             Assert.Contains("oauth_token=demo", provider.SignRequest);
             Assert.NotNull(SharedGlueService.Server);
             Assert.False(string.IsNullOrEmpty(RestUtility.RestLoginByOAuth("demo", provider.SignRequest)));
+
+            // After a sign-out the cached query of that user is gone.
+            Assert.True(provider.Logout());
+            Assert.Equal(string.Empty, provider.SignRequest);
         }
 
         [Fact]

@@ -166,6 +166,11 @@ namespace BackEnd.Tests
             var client = await SignIn();
             var projectId = await ProjectId(client);
             var folder = await client.v3_folder_create(projectId, new create_folder { name = "Chunks " + Guid.NewGuid() });
+            var sub = await client.v3_folder_create(projectId, new create_folder { name = "Sub", parent_folder_id = folder.id });
+            // One hints object serves the top-level count and then the folder's own list.
+            var folderHints = new RequestHints();
+            Assert.True(await client.v3_folder_list_count(projectId, null, null, folderHints) > 0);
+            Assert.Equal(sub.id, (await client.v3_folder_list(projectId, folder.id, null, folderHints)).Single().id);
             var bytes = Bytes(3000);
 
             var created = await Upload(client, projectId, "chunked.nwd", bytes, 1000, folder.id);

@@ -269,7 +269,7 @@ namespace BIM360GlueAutoCADAddin.Commands
                                 try
                                 {
                                     ObjectId modelElementobjectId = new ObjectId(idPtr);
-                                    DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
+                                    DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite, false, true);
                                     // Check whether the object is deleted or not
                                     if (modelElementObj != null && modelElementObj.IsWriteEnabled)
                                     {
@@ -326,7 +326,7 @@ namespace BIM360GlueAutoCADAddin.Commands
                                 // Ids are kept as OldIdPtr values, so they are valid only while this
                                 // database stays open in the session.
                                 ObjectId modelElementobjectId = new ObjectId(item.Key);
-                                DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
+                                DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite, false, true);
                                 if (modelElementObj != null)
                                 {
                                     if (modelElementObj.IsWriteEnabled)
@@ -356,7 +356,7 @@ namespace BIM360GlueAutoCADAddin.Commands
                             try
                             {
                                 ObjectId modelElementobjectId = new ObjectId(item.Key);
-                                DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite);
+                                DBObject modelElementObj = acTrans.GetObject(modelElementobjectId, OpenMode.ForWrite, false, true);
                                 if (modelElementObj != null)
                                 {
                                     if (modelElementObj.IsWriteEnabled)

@@ -452,14 +452,9 @@ namespace BIM360GlueAutoCADAddin.Utilities
                     ViewportTableRecord vptr = tr.GetObject(editor.ActiveViewportId,
                        OpenMode.ForWrite) as ViewportTableRecord;
 
-                    // This edits the visual style object that the viewport uses, so every viewport
-                    // sharing that style is affected too.
-                    DBVisualStyle vs =
-                      vptr.VisualStyleId.GetObject(OpenMode.ForWrite) as DBVisualStyle;
-                    if (vs != null)
-                    {
-                        vs.Type = Autodesk.AutoCAD.GraphicsInterface.VisualStyleType.Flat;
-                    }
+                    // The viewport takes the named style; the style objects themselves are left
+                    // as they are.
+                    vptr.VisualStyleId = vsd.GetAt(visualStyleName);
 
                     editor.UpdateTiledViewportsFromDatabase();
 
@@ -675,7 +670,7 @@ namespace BIM360GlueAutoCADAddin.Utilities
                     Handle acHandle = new Handle(l);
                     ObjectId acObjId = acCurDb.GetObjectId(false, acHandle, 0);
 
-                    DBObject obj = acTrans.GetObject(acObjId, OpenMode.ForWrite);
+                    DBObject obj = acTrans.GetObject(acObjId, OpenMode.ForWrite, false, true);
                     if (obj != null)
                     {
                         Entity acEnt = (Entity)obj;

@@ -164,8 +164,9 @@ namespace Autodesk.Bim360.Glue.Rest.Client.Endpoints
                 hints = new RequestHints();
             }
             // A null parentFolderId becomes the "@root" filter, so leaving it out lists only the
-            // top level of the tree, not every folder. This filter is added to the caller's own
-            // hints object, so passing the same hints twice stacks two parent_folder_id filters.
+            // top level of the tree, not every folder. This filter goes on a copy of the hints, so
+            // the caller's own hints object is sent again as it was given.
+            hints = new RequestHints { Offset = hints.Offset, Limit = hints.Limit, Sorts = hints.Sorts, Filters = new List<Hints.Filter>(hints.Filters), ProjectedFields = hints.ProjectedFields, SearchTerm = hints.SearchTerm };
             hints.Filters.Add(new Hints.Filter("parent_folder_id", Hints.FilterCondition.Equals, parentFolderId.HasValue ? parentFolderId.Value.ToString() : "@root"));
 
             if (folderType.HasValue)

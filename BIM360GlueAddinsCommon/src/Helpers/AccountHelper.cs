@@ -270,8 +270,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                     // The server reports failure through errorMessage; a session string is used
                     // only when errorMessage is empty.
                     string loginSession = service.AuthenticateUserByRestAuthNToken(company, token, AppConstant.RestAPIKey, PluginInformation.Version, out errorMessage);
-                    // An error text other than these two is neither handled nor reported, and the
-                    // method still returns true below.
+                    // An error text other than these two is shown, and the sign-in fails.
                     if (!string.IsNullOrEmpty(errorMessage))
                     {
                         // Show the message.
@@ -291,13 +290,18 @@ namespace BIM360GlueAddinsCommon.Helpers
                             StorageManager.RemoveHost();
                             return false;
                         }
+                        else
+                        {
+                            UserFeedback.Show2(errorMessage, Resources.Bim360Glue);
+                            return false;
+                        }
                     }
                     else if (!string.IsNullOrEmpty(loginSession))
                     {
                         GetUserById(loginSession, PluginData.CurrentAccount.ID);
+                        userType = (int)PluginData.CurrentAccount.UserType;
                         PluginData.IsSessionClosedOrTimedOut = false;
                         PluginData.CurrentAccount.SessionId = loginSession;
-                        // userType stays 0 here, so this always sets IsAdmin to true.
                         PluginData.CurrentAccount.IsAdmin = userType == 0 || userType == 4;
 
                         // Add the company into current account if it is not in the host list
@@ -314,7 +318,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                     }
 
                     // Reached with or without a session, so the host is saved and true returned
-                    // whenever no known error came back.
+                    // whenever no error came back.
                     StorageManager.StoreHost(PluginData.SelectedHost);
                     return true;
                 }

@@ -68,7 +68,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                     else
                     {
                         // Defaults to no upload, so closing the dialog without choosing update or
-                        // save skips the file.
+                        // save skips the file, which then counts as canceled.
                         file.UploadedType = UploadedModelType.DoNotUpload;
                         string name = file.Name + file.ExportFormat;
                         string parentFolderId = string.Empty;
@@ -111,6 +111,10 @@ namespace BIM360GlueAddinsCommon.Helpers
                                 file.ParentFolderId = file.OldFileVersionFolderId;
                             Upload(file);
                         }
+                        else if (!PluginData.CanceledViews.Contains(file))
+                        {
+                            PluginData.CanceledViews.Add(file);
+                        }
                     }
                    
                     Logger.DebugFormat("Upload result: all '{0}', uploaded '{1}', upload failed '{2}', canceled '{3}'.", PluginData.SelectedViews.Count, PluginData.UploadedViews.Count, PluginData.UploadFailedViews.Count, PluginData.CanceledViews.Count);
@@ -118,8 +122,7 @@ namespace BIM360GlueAddinsCommon.Helpers
 
                     #region parse
                     // Runs after every file. Finished means selected equals failed plus uploaded
-                    // plus canceled, e.g. 3 selected with 2 uploaded and 1 failed. A file skipped
-                    // in the dialog is counted in none of these, so the check may never pass.
+                    // plus canceled, e.g. 3 selected with 2 uploaded and 1 failed.
                     if (PluginData.SelectedViews.Count() == PluginData.UploadFailedViews.Count() + PluginData.UploadedViews.Count() + PluginData.CanceledViews.Count())
                     {
                         PluginData.IsUploadFinished = true;
@@ -304,6 +307,13 @@ namespace BIM360GlueAddinsCommon.Helpers
             catch (Exception ex)
             {
                 Logger.ErrorException(ex, "Error occured in uploading model {0}", progressContext.FileForUpload.Name);
+                // A file not yet counted is counted as failed, so the totals in UploadFile still
+                // reach the selected count.
+                if (!PluginData.UploadedViews.Contains(progressContext.FileForUpload) && !PluginData.UploadFailedViews.Contains(progressContext.FileForUpload))
+                {
+                    progressContext.FileForUpload.UploadResult = UploadResult.ServerError;
+                    PluginData.UploadFailedViews.Add(progressContext.FileForUpload);
+                }
             }
             finally
             {
@@ -330,7 +340,7 @@ namespace BIM360GlueAddinsCommon.Helpers
             {
                 Logger.DebugFormat("Wait model to parse {0}", fileId);
                 var srv = PluginData.CreateService();
-                srv.WaitFileToParseCompleted += new WaitFileToParseCompletedEventHandler(srv_WaitFileToParseCompleted);
+                srv.WaitFileToParseCompleted += (s, e) => srv_WaitFileToParseCompleted(s, e, fileId);
                 srv.WaitFileToParseAsync(PluginData.CurrentAccount.SessionId,
                     PluginData.SelectedHost,
                     PluginData.SelectedProject.ProjectName,
@@ -378,9 +388,9 @@ namespace BIM360GlueAddinsCommon.Helpers
 
         /// <summary>
         /// Callback for one parse wait. Each call uses a new service instance, which is disposed
-        /// here.
+        /// here. fileId is the file waited for, which e cannot give when the wait failed.
         /// </summary>
-        void srv_WaitFileToParseCompleted(object sender, WaitFileToParseCompletedEventArgs e)
+        void srv_WaitFileToParseCompleted(object sender, WaitFileToParseCompletedEventArgs e, string fileId)
         {
             (sender as Service).Dispose();
             // Ignores results after the project was cleared or the session changed, as the user
@@ -437,7 +447,7 @@ namespace BIM360GlueAddinsCommon.Helpers
                         // for the same file.
                         Logger.DebugFormat("Model '{0}' is still parsing and polling again.", e.fileId);
                         var srv = PluginData.CreateService();
-                        srv.WaitFileToParseCompleted += new WaitFileToParseCompletedEventHandler(srv_WaitFileToParseCompleted);
+                        srv.WaitFileToParseCompleted += (s, args) => srv_WaitFileToParseCompleted(s, args, fileId);
                         srv.WaitFileToParseAsync(PluginData.CurrentAccount.SessionId,
                             PluginData.SelectedHost,
                             PluginData.SelectedProject.ProjectName,
@@ -449,9 +459,18 @@ namespace BIM360GlueAddinsCommon.Helpers
                 {
                     Logger.ErrorFormat("Model failed to parse. Error: {0}", e.Error.Message);
                     GlueMessageBox.Show2(e.Error.Message, Resources.Bim360Glue);
-                    // On a transport or server error the view joins neither list, so the finish
-                    // check below cannot complete.
-                    return;
+                    // A transport or server error counts as a failed parse, with the same one
+                    // retry, so the finish check below still completes.
+                    var notParsedFile = addNotParsedViews(fileId);
+                    if (notParsedFile.TryParse > 0)
+                    {
+                        notParsedFile.ReparseFinished = true;
+                    }
+                    else
+                    {
+                        ParseFileById(false, fileId, null, string.Empty);
+                        notParsedFile.TryParse++;
+                    }
                 }
 
                 Logger.DebugFormat("Parsing result: all '{0}', parsed '{1}', failed '{2}'", PluginData.UploadedViews.Count, PluginData.ParsedViews.Count, PluginData.NotParsedViews.Count);

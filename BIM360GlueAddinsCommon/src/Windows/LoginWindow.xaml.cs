@@ -171,7 +171,7 @@ namespace BIM360GlueAddinsCommon.Windows
         /// <param name="e"></param>
         private void PasswordBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            if (e.Key == Key.Back || e.Key == Key.Delete)
+            if (_loadedFromCookie && (e.Key == Key.Back || e.Key == Key.Delete))
             {
                 LoginFieldChangeNoCookie();
             }
@@ -328,7 +328,7 @@ namespace BIM360GlueAddinsCommon.Windows
         {
             Uri forgotPwdurl = new Uri("https://accounts.example/Account/ForgotCredentials ");
             System.Diagnostics.Process.Start(forgotPwdurl.AbsoluteUri);
-            this.DialogResult = true;
+            this.DialogResult = false;
             Close();
         }
 

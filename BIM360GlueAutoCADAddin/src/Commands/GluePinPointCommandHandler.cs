@@ -260,7 +260,7 @@ namespace BIM360GlueAutoCADAddin.Commands
                             try
                             {
                                 ObjectId objId = new ObjectId(prevCreatedViewpointPtr);
-                                DBObject dbObj = acTrans.GetObject(objId, OpenMode.ForWrite);
+                                DBObject dbObj = acTrans.GetObject(objId, OpenMode.ForWrite, false, true);
                                 if (dbObj != null && dbObj.IsWriteEnabled)
                                 {
                                     Entity acEnt = dbObj as Entity;
@@ -318,7 +318,7 @@ namespace BIM360GlueAutoCADAddin.Commands
                         {
                             ObjectId objId = new ObjectId(id.Key);
 
-                            DBObject dbObj = acTrans.GetObject(objId, OpenMode.ForWrite);
+                            DBObject dbObj = acTrans.GetObject(objId, OpenMode.ForWrite, false, true);
 
                             if (dbObj != null && dbObj.IsWriteEnabled)
                             {
@@ -343,7 +343,7 @@ namespace BIM360GlueAutoCADAddin.Commands
                         {
                             ObjectId objId = new ObjectId(id.Key);
 
-                            DBObject dbObj = acTrans.GetObject(objId, OpenMode.ForWrite);
+                            DBObject dbObj = acTrans.GetObject(objId, OpenMode.ForWrite, false, true);
 
                             if (dbObj != null && dbObj.IsWriteEnabled)
                             {

@@ -477,7 +477,7 @@ namespace BIM360GlueAutoCADAddin.Utilities
                     long acHandle = Convert.ToInt64(DocumentHelper.GetHandleValue(Fingerprint), 16);
                     Handle objHandle = new Handle(acHandle);
                     ObjectId objectId = acCurDb.GetObjectId(false, objHandle, 0); 
-                    DBObject dbOject = acTrans.GetObject(objectId, OpenMode.ForWrite);
+                    DBObject dbOject = acTrans.GetObject(objectId, OpenMode.ForWrite, false, true);
                     if (dbOject != null)
                     {
                         Entity ent = (Entity)(dbOject);

@@ -54,13 +54,14 @@ namespace BIM360GlueFabricationAddin.Utilities
         }
 
         /// <summary>
-        /// Clears the user info but not the signed request, so a later Login still counts as
-        /// logged in if one is set.
+        /// Clears the user info and the cached OAuth query, but not the signed request, so a later
+        /// Login still counts as logged in if one is set.
         /// </summary>
         public void ClearInfo()
         {
             isLogin = false;
             connectionID = string.Empty;
+            _signRequest = string.Empty;
             FabricationUserInfo.Clear();
         }
         public string CurrentUserName
